@@ -1,6 +1,5 @@
 using System;
 using Behave.Runtime;
-using AILibrary;
 
 public class BTAutomationT9 : Behave.Runtime.Tree {
     private Behave.Runtime.TickForward AIFBuild;
