@@ -376,8 +376,8 @@ public class BTAutomationT2: Behave.Runtime.Tree
 		rst1 = true;
 		SetActiveComponent(1);
 		// Each pass first runs the planting leaf; only a Running result is returned to the caller,
-		// and both Success and Failure move on to the contract sub-tree, so the planting result
-		// never decides the outcome.
+		// and both Success and Failure move on to the contract sub-tree. The planting result is
+		// what the tree returns once the contract check fails.
 		while (true)
 		{
 			BehaveResult result = Tick0(sender);
@@ -393,15 +393,14 @@ public class BTAutomationT2: Behave.Runtime.Tree
 					return result;
 			}
 
-			// Success resets this whole sequence and loops to plant again. That repetition is how
-			// the step repeats without returning to the caller.
+			// Success resets this whole sequence and returns Running, so the next tick plants again.
 			switch (Tick2(sender))
 			{
 				case BehaveResult.Success:
 					Reset1(sender);
-					continue;
+					return BehaveResult.Running;
 				case BehaveResult.Running:
-					break;
+					return BehaveResult.Running;
 				// Failure of the sub-tree resets the sequence. The value returned is the planting
 				// leaf's result from this pass, not the sub-tree's.
 				default:
