@@ -1646,12 +1646,8 @@ ActiveFloatParameter = 0f;
 				Reset2(sender);
 				return BehaveResult.Failure;
 			}
-			// Only the step from the first child to the second happens within the same tick. Every
-			// later step returns Running and waits for the next tick. So a tick where ref1 fails
-			// also ticks ref3, but a failing ref3 does not reach ref0 until the tree is ticked
-			// again. Changing this condition changes how many sub-trees one tick can run.
-			if (idx2 == 1) return Tick2(sender);
-			return BehaveResult.Running;
+			// The next child is tried within the same tick, so a failing child never costs a tick.
+			return Tick2(sender);
 		case BehaveResult.Success:
 			Reset2(sender);
 			return BehaveResult.Success;

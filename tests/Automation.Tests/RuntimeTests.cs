@@ -97,14 +97,16 @@ public class RuntimeTests
 		ScriptAgent agent = new ScriptAgent("ResetAutomation=S HasActions=F,F,F,S PickNextJob=S");
 		Tree tree = library.InstantiateTree("ContractTest", agent);
 
-		// Slot 25 is 0 on the first pass, so the job is not picked; no actions then writes 1.
-		Assert.Equal("ProfLevelupResolve: Running | ResolveCharOrderWidget FindTerritoryToUnlock CalculateTerritoryLackingResources: Running | " +
-			"HasActions: Running | ResetAutomation: Running | CreateJobAims PushMissingResourceActions HasActions: Success", agent.Run(tree, 5));
+		// Slot 25 is 0 on the first pass, so the job is not picked; no actions then writes 1. Once
+		// Windows has failed, each failing child of the root hands on to the next in the same tick.
+		Assert.Equal("ProfLevelupResolve: Running | ResolveCharOrderWidget FindTerritoryToUnlock CalculateTerritoryLackingResources " +
+			"HasActions ResetAutomation CreateJobAims PushMissingResourceActions HasActions: Success", agent.Run(tree, 2));
 		Assert.Equal(1f, library.Get(25));
 
 		// On the next pass the 1 lets PickNextJob run, which writes -1 behind it.
-		agent.Run(tree, 4);
-		Assert.Equal("PickNextJob CreateJobAims PushMissingResourceActions HasActions: Success", agent.Run(tree, 1));
+		agent.Run(tree, 1);
+		Assert.Equal("ResolveCharOrderWidget FindTerritoryToUnlock CalculateTerritoryLackingResources HasActions ResetAutomation " +
+			"PickNextJob CreateJobAims PushMissingResourceActions HasActions: Success", agent.Run(tree, 1));
 		Assert.Equal(-1f, library.Get(25));
 	}
 
