@@ -13,6 +13,8 @@ public class BTAutomationT1 : Behave.Runtime.Tree
 	private Behave.Runtime.TickForward AIFSelectVTCollectContract, ATFSelectVTCollectContract;
 	private Behave.Runtime.ResetForward ARFSelectVTCollectContract;
 	private bool rst0, rst1, rst2, rst3, rst4;
+	// ref1's last result, kept for the loop while action 71 is Running.
+	private BehaveResult result2;
 	
 	/// <summary>
 	/// Builds the tree for an agent and collection. When reflectAgent is true, the agent's methods
@@ -412,7 +414,9 @@ public class BTAutomationT1 : Behave.Runtime.Tree
 		SetActiveComponent(2);
 		// The outcome of ref1 does not gate the harvest step. Both Success and Failure fall
 		// through to Tick0, and only Running stops here.
-		BehaveResult nrsult = Tick1(sender);
+		// While action 71 is Running (rst0), ref1 finished on an earlier tick: it is not run
+		// again, and action 71 resumes.
+		BehaveResult nrsult = rst0 ? result2 : (result2 = Tick1(sender));
 		switch (nrsult)
 		{
 			case BehaveResult.Success: { Reset1(sender); break; }

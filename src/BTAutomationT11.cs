@@ -50,6 +50,8 @@ public class BTAutomationT11 : Tree
     private bool rst13;
     private bool rst14;
     private bool rst15;
+    // Branch 12's last result, kept for branch 6 while its recheck (branch 8) is Running.
+    private BehaveResult result6;
     /// <summary>
     /// Lists the six action IDs that TickAgent, ResetAgent and the forward installers accept. Any
     /// other ID is rejected.
@@ -1009,8 +1011,9 @@ public class BTAutomationT11 : Tree
         // HasWorldDecor) to decide whether to go round again.
         rst6 = true;
         SetActiveComponent(6);
-        // While branch 12 is Running, branch 8 is not evaluated.
-        BehaveResult result = Tick12(sender);
+        // While branch 12 is Running, branch 8 is not evaluated. While branch 8 is Running
+        // (rst8), branch 12 finished on an earlier tick: it is not run again, and branch 8 resumes.
+        BehaveResult result = rst8 ? result6 : (result6 = Tick12(sender));
         switch (result)
         {
             // Branch 12 has usually reset itself already. The rst12 guard makes this second call

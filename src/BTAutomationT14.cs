@@ -24,6 +24,8 @@ public class BTAutomationT14 : Behave.Runtime.Tree
 	private bool rst2;
 	private bool rst3;
 	private bool rst4;
+	// ref4's last result, kept for the loop while action 119 is Running.
+	private Behave.Runtime.BehaveResult result1;
 	#endregion //casts
 	
 	internal BTAutomationT14(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection collection, bool reflectAgent) : base()
@@ -327,7 +329,9 @@ public class BTAutomationT14 : Behave.Runtime.Tree
 		
 		// The ref4 check runs before every trade; both Success and Failure fall through to action
 		// 119, and only Running stops here.
-		BehaveResult r__ = Tick4(sender);
+		// While action 119 is Running (rst2), ref4 finished on an earlier tick: it is not run
+		// again, and action 119 resumes.
+		BehaveResult r__ = rst2 ? result1 : (result1 = Tick4(sender));
 		switch(r__)	// this is the checker having no sub dynamic actions
 		{
 			case BehaveResult.Success:

@@ -17,6 +17,8 @@ public class BTAutomationT19 : Behave.Runtime.Tree {
 	private bool rst2;
 	private bool rst3;
 	private bool rst4;
+	// SellUnneeded's last result, kept for the loop while its recheck is Running.
+	private Behave.Runtime.BehaveResult result2;
 
 	internal BTAutomationT19(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection collection, bool reflectAgent) {
 		init0 = true;
@@ -326,7 +328,9 @@ public class BTAutomationT19 : Behave.Runtime.Tree {
 	private Behave.Runtime.BehaveResult Tick2(Behave.Runtime.Tree sender) {
 		rst2 = true;
 		SetActiveComponent(2);
-		Behave.Runtime.BehaveResult r = Tick1(sender);
+		// While the recheck is Running (rst0), the sell finished on an earlier tick: it is not run
+		// again, and the recheck resumes.
+		Behave.Runtime.BehaveResult r = rst0 ? result2 : (result2 = Tick1(sender));
 		switch(r) {
 			case Behave.Runtime.BehaveResult.Success:
 				Reset1(sender);

@@ -16,6 +16,8 @@ public class BTAutomationT2: Behave.Runtime.Tree
 	bool rst0 = false;
 	bool rst1 = false;
 	bool rst2 = false;
+	// The planting leaf's last result, kept for the loop while the contract sub-tree is Running.
+	BehaveResult result1;
 	BTAutomationT4 ref2 = new BTAutomationT4();
 	
 	internal BTAutomationT2(Behave.Runtime.IAgent agent, ICollection collection, bool reflectAgent)
@@ -380,7 +382,9 @@ public class BTAutomationT2: Behave.Runtime.Tree
 		// what the tree returns once the contract check fails.
 		while (true)
 		{
-			BehaveResult result = Tick0(sender);
+			// While the sub-tree is Running (rst2), planting finished on an earlier tick: it is not
+			// run again, and the sub-tree resumes.
+			BehaveResult result = rst2 ? result1 : (result1 = Tick0(sender));
 			switch (result)
 			{
 				case BehaveResult.Success:

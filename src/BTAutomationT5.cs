@@ -1334,6 +1334,8 @@ using Behave.Runtime;
     }
     /* Loop */
     private bool rst3 = false;
+    // Action 66's last result, kept for the loop while its check is Running.
+    private BehaveResult result3;
     
     /// <summary>
     /// Repeat loop for fulfilled trades. It finishes one trade (66) and then re-checks (32). While
@@ -1345,7 +1347,9 @@ using Behave.Runtime;
         rst3 = true;
         SetActiveComponent(  3 );
         
-        BehaveResult tickResult = Tick0( sender );
+        // While the check is Running (rst5), action 66 finished on an earlier frame: it is not run
+        // again, and the check resumes.
+        BehaveResult tickResult = rst5 ? result3 : ( result3 = Tick0( sender ) );
         
         switch ( tickResult )
         {
@@ -2259,6 +2263,8 @@ using Behave.Runtime;
     }
     /* Loop */
     private bool rst23 = false;
+    // Action 68's last result, kept for the loop while its check is Running.
+    private BehaveResult result23;
     
     /// <summary>
     /// Repeat loop for visiting trades. It finishes one visit (68) per pass and re-checks with
@@ -2270,7 +2276,9 @@ using Behave.Runtime;
         rst23 = true;
         SetActiveComponent(  23 );
         
-        BehaveResult tickResult = Tick21( sender );
+        // While the check is Running (rst34), action 68 finished on an earlier frame: it is not run
+        // again, and the check resumes.
+        BehaveResult tickResult = rst34 ? result23 : ( result23 = Tick21( sender ) );
         
         switch ( tickResult )
         {

@@ -413,7 +413,9 @@ public class BTAutomationT6 : Tree
     {
         rst2 = true;
         SetActiveComponent(2);
-        BehaveResult r = Tick6(sender);
+        // While SelectBuilding is Running (rst4), CanBuild and Build finished on an earlier tick:
+        // they are not run again, and SelectBuilding resumes.
+        BehaveResult r = rst4 ? result2 : (result2 = Tick6(sender));
         switch (r)
         {
         case BehaveResult.Success:
@@ -425,7 +427,7 @@ public class BTAutomationT6 : Tree
         }
         // Tick6 has finished here, either way. A successful SelectBuilding resets this node and
         // reports Running, so the next tick starts CanBuild then Build again; the loop ends only
-        // when a step fails.
+        // when SelectBuilding fails.
         switch (Tick4(sender))
         {
         case BehaveResult.Success:
@@ -600,4 +602,6 @@ public class BTAutomationT6 : Tree
     private bool rst5;
     private int idx6;
     private bool rst6;
+    // The CanBuild/Build sequence's last result, kept for the loop while SelectBuilding is Running.
+    private BehaveResult result2;
 }

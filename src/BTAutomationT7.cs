@@ -420,7 +420,9 @@ public class BTAutomationT7 : Tree
 		rst1 = true;
 		SetActiveComponent(1);
 
-		BehaveResult decoratorResult = Tick2(sender);
+		// While SelectToOpen is Running (rst3), Open finished on an earlier tick: it is not run
+		// again, and SelectToOpen resumes.
+		BehaveResult decoratorResult = rst3 ? result1 : (result1 = Tick2(sender));
 		switch(decoratorResult)
 		{
 			case BehaveResult.Success:
@@ -569,6 +571,8 @@ public class BTAutomationT7 : Tree
 	private bool rst2;
 	private bool rst3;
 	private bool rst4;
+	// Open's last result, kept for the loop while SelectToOpen is Running.
+	private BehaveResult result1;
 
 #endregion Members
 }

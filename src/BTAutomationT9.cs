@@ -144,6 +144,8 @@ public class BTAutomationT9 : Behave.Runtime.Tree {
     private bool rst16;
     private bool rst17;
     private bool rst18;
+    // FeedPet's last result, kept for the feeding loop while SelectPet is Running.
+    private BehaveResult result15;
 
 
 /// <summary>
@@ -2387,7 +2389,9 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
     private Behave.Runtime.BehaveResult Tick15(Behave.Runtime.Tree sender) {
         rst15 = true;
         SetActiveComponent(15);
-        BehaveResult newState = Tick17(sender);
+        // While SelectPet is Running (rst18), FeedPet finished on an earlier tick: it is not run
+        // again, and SelectPet resumes.
+        BehaveResult newState = rst18 ? result15 : (result15 = Tick17(sender));
         switch(newState) {
             // Success and Failure from FeedPet are handled alike. Either way, SelectPet decides
             // whether to loop.
