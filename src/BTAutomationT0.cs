@@ -276,15 +276,13 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 		// The 29, 120 and 121 here are repeated in Reset, TickAgent and ResetAgent. Changing one
 		// without the others leaves the tree reporting a non-idle state after a reset.
 		ActiveContext = 29;
-		int idleId = 120;
-		LastTickedAction = idleId;
-		LastTicked = idleId;
-		ActiveID = idleId;
+		LastTickedAction = 120;
+		LastTicked = 120;
+		ActiveID = 120;
 		LastTickedDecorator = 121;
 		ActiveComponent = -1;
-		bool inactive = false;
-		TickInit = inactive;
-		TickActive = inactive;
+		TickInit = false;
+		TickActive = false;
 		Init(agent);
 		// The typed constructor passes false. For a BAAutomation_BLAutomation agent, TickAgent
 		// already calls its methods directly, so reflection would only register the same methods
@@ -301,7 +299,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 	}
 
 	//Typed instance entrance constructor
-	internal BTAutomationT0(BAAutomation_BLAutomation agent, Behave.Runtime.ICollection collection): this((Behave.Runtime.IAgent)agent, collection, false)
+	internal BTAutomationT0(BAAutomation_BLAutomation agent, Behave.Runtime.ICollection collection): this(agent, collection, false)
 	{
 	}
 
@@ -341,28 +339,27 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 		// Only components 0, 3, 4, 5, 9 and 13 are sub-tree references. Every other id clears
 		// ActiveReferenceTree, so it never points at a sub-tree that is no longer running.
 		ActiveComponent = id;
-		int component = id;
-		if (component == 0)
+		if (id == 0)
 		{
 			ActiveReferenceTree = ref0;
 		}
-		else if (component == 3)
+		else if (id == 3)
 		{
 			ActiveReferenceTree = ref3;
 		}
-		else if (component == 4)
+		else if (id == 4)
 		{
 			ActiveReferenceTree = ref4;
 		}
-		else if (component == 5)
+		else if (id == 5)
 		{
 			ActiveReferenceTree = ref5;
 		}
-		else if (component == 9)
+		else if (id == 9)
 		{
 			ActiveReferenceTree = ref9;
 		}
-		else if (component == 13)
+		else if (id == 13)
 		{
 			ActiveReferenceTree = ref13;
 		}
@@ -415,9 +412,8 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 		// Restores the same idle markers the constructor sets: 120 as the idle action and 121 as
 		// the idle decorator. These must match the values in the constructor and in
 		// TickAgent/ResetAgent.
-		int idleId = 120;
-		LastTickedAction = idleId;
-		LastTicked = idleId;
+		LastTickedAction = 120;
+		LastTicked = 120;
 		LastTickedDecorator = 121;
 		ActiveContext = 29;
 	}
@@ -432,13 +428,12 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 		TickInit = init;
 		ActiveStringParameter = stringParameter;
 		ActiveFloatParameter = floatParameter;
-		int componentId = id;
 		// Each action id follows the same pattern. Init runs only when init is true, meaning the
 		// first tick of a fresh run. An init hook, if set, replaces the typed agent's Init method.
 		// A Failure from init skips the tick step and is returned unchanged. The tick step prefers
 		// the tick hook, then the typed agent, then the generic IAgent.Tick. The same pattern
 		// repeats for every id below.
-		if (componentId == 31)
+		if (id == 31)
 		{
 			if (init == true)
 			{
@@ -468,7 +463,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 32)
+		else if (id == 32)
 		{
 			if (init == true)
 			{
@@ -497,7 +492,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 33)
+		else if (id == 33)
 		{
 			if (init == true)
 			{
@@ -526,7 +521,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 34)
+		else if (id == 34)
 		{
 			if (init == true)
 			{
@@ -555,7 +550,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 35)
+		else if (id == 35)
 		{
 			if (init == true)
 			{
@@ -584,7 +579,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 36)
+		else if (id == 36)
 		{
 			if (init == true)
 			{
@@ -613,7 +608,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 37)
+		else if (id == 37)
 		{
 			if (init == true)
 			{
@@ -642,7 +637,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 38)
+		else if (id == 38)
 		{
 			if (init == true)
 			{
@@ -671,7 +666,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 39)
+		else if (id == 39)
 		{
 			if (init == true)
 			{
@@ -700,7 +695,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 40)
+		else if (id == 40)
 		{
 			if (init == true)
 			{
@@ -729,7 +724,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 41)
+		else if (id == 41)
 		{
 			if (init == true)
 			{
@@ -758,7 +753,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 42)
+		else if (id == 42)
 		{
 			if (init == true)
 			{
@@ -787,7 +782,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 43)
+		else if (id == 43)
 		{
 			if (init == true)
 			{
@@ -816,7 +811,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 44)
+		else if (id == 44)
 		{
 			if (init == true)
 			{
@@ -845,7 +840,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 45)
+		else if (id == 45)
 		{
 			if (init == true)
 			{
@@ -874,7 +869,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 46)
+		else if (id == 46)
 		{
 			if (init == true)
 			{
@@ -903,7 +898,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 47)
+		else if (id == 47)
 		{
 			if (init == true)
 			{
@@ -932,7 +927,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 48)
+		else if (id == 48)
 		{
 			if (init == true)
 			{
@@ -961,7 +956,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 51)
+		else if (id == 51)
 		{
 			if (init == true)
 			{
@@ -990,7 +985,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 52)
+		else if (id == 52)
 		{
 			if (init == true)
 			{
@@ -1019,7 +1014,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 53)
+		else if (id == 53)
 		{
 			if (init == true)
 			{
@@ -1048,7 +1043,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 54)
+		else if (id == 54)
 		{
 			if (init == true)
 			{
@@ -1077,7 +1072,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 57)
+		else if (id == 57)
 		{
 			if (init == true)
 			{
@@ -1106,7 +1101,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 58)
+		else if (id == 58)
 		{
 			if (init == true)
 			{
@@ -1135,7 +1130,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 59)
+		else if (id == 59)
 		{
 			if (init == true)
 			{
@@ -1164,7 +1159,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 60)
+		else if (id == 60)
 		{
 			if (init == true)
 			{
@@ -1193,7 +1188,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 61)
+		else if (id == 61)
 		{
 			if (init == true)
 			{
@@ -1222,7 +1217,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 63)
+		else if (id == 63)
 		{
 			if (init == true)
 			{
@@ -1251,7 +1246,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 65)
+		else if (id == 65)
 		{
 			if (init == true)
 			{
@@ -1280,7 +1275,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 66)
+		else if (id == 66)
 		{
 			if (init == true)
 			{
@@ -1309,7 +1304,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 67)
+		else if (id == 67)
 		{
 			if (init == true)
 			{
@@ -1338,7 +1333,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 68)
+		else if (id == 68)
 		{
 			if (init == true)
 			{
@@ -1367,7 +1362,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 71)
+		else if (id == 71)
 		{
 			if (init == true)
 			{
@@ -1396,7 +1391,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 72)
+		else if (id == 72)
 		{
 			if (init == true)
 			{
@@ -1425,7 +1420,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 73)
+		else if (id == 73)
 		{
 			if (init == true)
 			{
@@ -1454,7 +1449,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 74)
+		else if (id == 74)
 		{
 			if (init == true)
 			{
@@ -1483,7 +1478,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 75)
+		else if (id == 75)
 		{
 			if (init == true)
 			{
@@ -1512,7 +1507,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 80)
+		else if (id == 80)
 		{
 			if (init == true)
 			{
@@ -1541,7 +1536,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 81)
+		else if (id == 81)
 		{
 			if (init == true)
 			{
@@ -1570,7 +1565,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 83)
+		else if (id == 83)
 		{
 			if (init == true)
 			{
@@ -1599,7 +1594,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 86)
+		else if (id == 86)
 		{
 			if (init == true)
 			{
@@ -1628,7 +1623,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 87)
+		else if (id == 87)
 		{
 			if (init == true)
 			{
@@ -1657,7 +1652,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 88)
+		else if (id == 88)
 		{
 			if (init == true)
 			{
@@ -1686,7 +1681,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 89)
+		else if (id == 89)
 		{
 			if (init == true)
 			{
@@ -1715,7 +1710,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 90)
+		else if (id == 90)
 		{
 			if (init == true)
 			{
@@ -1744,7 +1739,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 91)
+		else if (id == 91)
 		{
 			if (init == true)
 			{
@@ -1773,7 +1768,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 92)
+		else if (id == 92)
 		{
 			if (init == true)
 			{
@@ -1802,7 +1797,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 93)
+		else if (id == 93)
 		{
 			if (init == true)
 			{
@@ -1831,7 +1826,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 95)
+		else if (id == 95)
 		{
 			if (init == true)
 			{
@@ -1860,7 +1855,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 97)
+		else if (id == 97)
 		{
 			if (init == true)
 			{
@@ -1889,7 +1884,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 98)
+		else if (id == 98)
 		{
 			if (init == true)
 			{
@@ -1918,7 +1913,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 99)
+		else if (id == 99)
 		{
 			if (init == true)
 			{
@@ -1947,7 +1942,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 101)
+		else if (id == 101)
 		{
 			if (init == true)
 			{
@@ -1976,7 +1971,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 103)
+		else if (id == 103)
 		{
 			if (init == true)
 			{
@@ -2005,7 +2000,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 104)
+		else if (id == 104)
 		{
 			if (init == true)
 			{
@@ -2034,7 +2029,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 105)
+		else if (id == 105)
 		{
 			if (init == true)
 			{
@@ -2063,7 +2058,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 106)
+		else if (id == 106)
 		{
 			if (init == true)
 			{
@@ -2092,7 +2087,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 107)
+		else if (id == 107)
 		{
 			if (init == true)
 			{
@@ -2121,7 +2116,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 108)
+		else if (id == 108)
 		{
 			if (init == true)
 			{
@@ -2150,7 +2145,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 109)
+		else if (id == 109)
 		{
 			if (init == true)
 			{
@@ -2179,7 +2174,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 110)
+		else if (id == 110)
 		{
 			if (init == true)
 			{
@@ -2208,7 +2203,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 111)
+		else if (id == 111)
 		{
 			if (init == true)
 			{
@@ -2237,7 +2232,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 112)
+		else if (id == 112)
 		{
 			if (init == true)
 			{
@@ -2266,7 +2261,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 113)
+		else if (id == 113)
 		{
 			if (init == true)
 			{
@@ -2295,7 +2290,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 114)
+		else if (id == 114)
 		{
 			if (init == true)
 			{
@@ -2324,7 +2319,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 115)
+		else if (id == 115)
 		{
 			if (init == true)
 			{
@@ -2353,7 +2348,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 117)
+		else if (id == 117)
 		{
 			if (init == true)
 			{
@@ -2382,7 +2377,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 118)
+		else if (id == 118)
 		{
 			if (init == true)
 			{
@@ -2411,7 +2406,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				}
 			}
 		}
-		else if (componentId == 119)
+		else if (id == 119)
 		{
 			if (init == true)
 			{
@@ -2462,8 +2457,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 		ActiveID = id;
 		ActiveStringParameter = stringParameter;
 		ActiveFloatParameter = floatParameter;
-		int componentId = id;
-		if (componentId == 31)
+		if (id == 31)
 		{
 			// The reset hook takes priority, then the typed agent, then the generic IAgent.Reset.
 			// This is the same order TickAgent uses.
@@ -2480,7 +2474,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 32)
+		else if (id == 32)
 		{
 			if (ARFAnyFulfilledTrades != null)
 			{
@@ -2495,7 +2489,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 33)
+		else if (id == 33)
 		{
 			if (ARFAutoclickerLogic != null)
 			{
@@ -2510,7 +2504,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 34)
+		else if (id == 34)
 		{
 			if (ARFBuild != null)
 			{
@@ -2525,7 +2519,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 35)
+		else if (id == 35)
 		{
 			if (ARFBuildRandomBuilding != null)
 			{
@@ -2540,7 +2534,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 36)
+		else if (id == 36)
 		{
 			if (ARFBuyInCommunityFale != null)
 			{
@@ -2555,7 +2549,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 37)
+		else if (id == 37)
 		{
 			if (ARFCalculateTerritoryLackingResources != null)
 			{
@@ -2570,7 +2564,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 38)
+		else if (id == 38)
 		{
 			if (ARFCalculateTimeToSpeedup != null)
 			{
@@ -2585,7 +2579,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 39)
+		else if (id == 39)
 		{
 			if (ARFCanBuild != null)
 			{
@@ -2600,7 +2594,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 40)
+		else if (id == 40)
 		{
 			if (ARFCanBuildRandomBuilding != null)
 			{
@@ -2615,7 +2609,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 41)
+		else if (id == 41)
 		{
 			if (ARFCancelEditing != null)
 			{
@@ -2630,7 +2624,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 42)
+		else if (id == 42)
 		{
 			if (ARFCanExchangePet != null)
 			{
@@ -2645,7 +2639,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 43)
+		else if (id == 43)
 		{
 			if (ARFCanResizeResourceStorage != null)
 			{
@@ -2660,7 +2654,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 44)
+		else if (id == 44)
 		{
 			if (ARFCanResizProductStorage != null)
 			{
@@ -2675,7 +2669,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 45)
+		else if (id == 45)
 		{
 			if (ARFCanStoreItem != null)
 			{
@@ -2690,7 +2684,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 46)
+		else if (id == 46)
 		{
 			if (ARFCanStoreWorldTradeItem != null)
 			{
@@ -2705,7 +2699,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 47)
+		else if (id == 47)
 		{
 			if (ARFChallengeFinished != null)
 			{
@@ -2720,7 +2714,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 48)
+		else if (id == 48)
 		{
 			if (ARFCheckLevelCondition != null)
 			{
@@ -2735,7 +2729,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 51)
+		else if (id == 51)
 		{
 			if (ARFCollectAchievements != null)
 			{
@@ -2750,7 +2744,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 52)
+		else if (id == 52)
 		{
 			if (ARFCollectChallenge != null)
 			{
@@ -2765,7 +2759,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 53)
+		else if (id == 53)
 		{
 			if (ARFCollectRandomWorldDecor != null)
 			{
@@ -2780,7 +2774,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 54)
+		else if (id == 54)
 		{
 			if (ARFCollectWorldDecor != null)
 			{
@@ -2795,7 +2789,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 57)
+		else if (id == 57)
 		{
 			if (ARFDefineChallengeAims != null)
 			{
@@ -2810,7 +2804,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 58)
+		else if (id == 58)
 		{
 			if (ARFDefinePetAims != null)
 			{
@@ -2825,7 +2819,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 59)
+		else if (id == 59)
 		{
 			if (ARFDefineQuestAims != null)
 			{
@@ -2840,7 +2834,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 60)
+		else if (id == 60)
 		{
 			if (ARFDefineTradeAims != null)
 			{
@@ -2855,7 +2849,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 61)
+		else if (id == 61)
 		{
 			if (ARFDefineVisitingTraderAims != null)
 			{
@@ -2870,7 +2864,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 63)
+		else if (id == 63)
 		{
 			if (ARFExchangePet != null)
 			{
@@ -2885,7 +2879,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 65)
+		else if (id == 65)
 		{
 			if (ARFFeedPet != null)
 			{
@@ -2900,7 +2894,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 66)
+		else if (id == 66)
 		{
 			if (ARFFihishFulfilledTrade != null)
 			{
@@ -2915,7 +2909,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 67)
+		else if (id == 67)
 		{
 			if (ARFFindTerritoryToUnlock != null)
 			{
@@ -2930,7 +2924,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 68)
+		else if (id == 68)
 		{
 			if (ARFFinishVisitTrade != null)
 			{
@@ -2945,7 +2939,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 71)
+		else if (id == 71)
 		{
 			if (ARFHarvest != null)
 			{
@@ -2960,7 +2954,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 72)
+		else if (id == 72)
 		{
 			if (ARFHasAchievement != null)
 			{
@@ -2975,7 +2969,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 73)
+		else if (id == 73)
 		{
 			if (ARFHasActions != null)
 			{
@@ -2990,7 +2984,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 74)
+		else if (id == 74)
 		{
 			if (ARFHasSellActions != null)
 			{
@@ -3005,7 +2999,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 75)
+		else if (id == 75)
 		{
 			if (ARFHasWorldDecor != null)
 			{
@@ -3020,7 +3014,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 80)
+		else if (id == 80)
 		{
 			if (ARFNeedsToBuild != null)
 			{
@@ -3035,7 +3029,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 81)
+		else if (id == 81)
 		{
 			if (ARFNeedToOpen != null)
 			{
@@ -3050,7 +3044,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 83)
+		else if (id == 83)
 		{
 			if (ARFOpen != null)
 			{
@@ -3065,7 +3059,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 86)
+		else if (id == 86)
 		{
 			if (ARFPickWorldDecor != null)
 			{
@@ -3080,7 +3074,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 87)
+		else if (id == 87)
 		{
 			if (ARFPlant != null)
 			{
@@ -3095,7 +3089,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 88)
+		else if (id == 88)
 		{
 			if (ARFProfLevelupResolve != null)
 			{
@@ -3110,7 +3104,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 89)
+		else if (id == 89)
 		{
 			if (ARFPushBuildingOpenActions != null)
 			{
@@ -3125,7 +3119,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 90)
+		else if (id == 90)
 		{
 			if (ARFPushBuildingRestoreJobs != null)
 			{
@@ -3140,7 +3134,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 91)
+		else if (id == 91)
 		{
 			if (ARFPushJobEntities != null)
 			{
@@ -3155,7 +3149,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 92)
+		else if (id == 92)
 		{
 			if (ARFPushMissingResourceActions != null)
 			{
@@ -3170,7 +3164,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 93)
+		else if (id == 93)
 		{
 			if (ARFPushTradingCanoeActions != null)
 			{
@@ -3185,7 +3179,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 95)
+		else if (id == 95)
 		{
 			if (ARFResetAutomation != null)
 			{
@@ -3200,7 +3194,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 97)
+		else if (id == 97)
 		{
 			if (ARFResizeProductStorage != null)
 			{
@@ -3215,7 +3209,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 98)
+		else if (id == 98)
 		{
 			if (ARFResizeResourceStorage != null)
 			{
@@ -3230,7 +3224,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 99)
+		else if (id == 99)
 		{
 			if (ARFResolveCharOrderWidget != null)
 			{
@@ -3245,7 +3239,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 101)
+		else if (id == 101)
 		{
 			if (ARFSelectBuilding != null)
 			{
@@ -3260,7 +3254,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 103)
+		else if (id == 103)
 		{
 			if (ARFSelectPet != null)
 			{
@@ -3275,7 +3269,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 104)
+		else if (id == 104)
 		{
 			if (ARFSelectToOpen != null)
 			{
@@ -3290,7 +3284,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 105)
+		else if (id == 105)
 		{
 			if (ARFSelectVTCollectContract != null)
 			{
@@ -3305,7 +3299,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 106)
+		else if (id == 106)
 		{
 			if (ARFSelectVTStartContract != null)
 			{
@@ -3320,7 +3314,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 107)
+		else if (id == 107)
 		{
 			if (ARFSelectWorldTrade != null)
 			{
@@ -3335,7 +3329,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 108)
+		else if (id == 108)
 		{
 			if (ARFSellUnneeded != null)
 			{
@@ -3350,7 +3344,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 109)
+		else if (id == 109)
 		{
 			if (ARFShouldCollectWorldDecor != null)
 			{
@@ -3365,7 +3359,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 110)
+		else if (id == 110)
 		{
 			if (ARFShouldRandomlyCollectWorldDecor != null)
 			{
@@ -3380,7 +3374,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 111)
+		else if (id == 111)
 		{
 			if (ARFShouldRecalculateAims != null)
 			{
@@ -3395,7 +3389,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 112)
+		else if (id == 112)
 		{
 			if (ARFSpeedup != null)
 			{
@@ -3410,7 +3404,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 113)
+		else if (id == 113)
 		{
 			if (ARFTapOnFocusedBuilding != null)
 			{
@@ -3425,7 +3419,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 114)
+		else if (id == 114)
 		{
 			if (ARFTapOnFocusedDecor != null)
 			{
@@ -3440,7 +3434,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 115)
+		else if (id == 115)
 		{
 			if (ARFTestStartContract != null)
 			{
@@ -3455,7 +3449,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 117)
+		else if (id == 117)
 		{
 			if (ARFUnlockTerritory != null)
 			{
@@ -3470,7 +3464,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 118)
+		else if (id == 118)
 		{
 			if (ARFWait != null)
 			{
@@ -3485,7 +3479,7 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 				sender.ActiveAgent.Reset(sender);
 			}
 		}
-		else if (componentId == 119)
+		else if (id == 119)
 		{
 			if (ARFWorldTrade != null)
 			{
@@ -3512,280 +3506,279 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 		// Assigning null clears the hook, and that id falls back to the agent's Init method. The
 		// return value tells the caller whether the id belongs to this tree. On false, nothing is
 		// stored.
-		int componentId = id;
-		if (componentId == 31)
+		if (id == 31)
 		{
 			AIFAnyFinishedVisitTrade = forward;
 		}
-		else if (componentId == 32)
+		else if (id == 32)
 		{
 			AIFAnyFulfilledTrades = forward;
 		}
-		else if (componentId == 33)
+		else if (id == 33)
 		{
 			AIFAutoclickerLogic = forward;
 		}
-		else if (componentId == 34)
+		else if (id == 34)
 		{
 			AIFBuild = forward;
 		}
-		else if (componentId == 35)
+		else if (id == 35)
 		{
 			AIFBuildRandomBuilding = forward;
 		}
-		else if (componentId == 36)
+		else if (id == 36)
 		{
 			AIFBuyInCommunityFale = forward;
 		}
-		else if (componentId == 37)
+		else if (id == 37)
 		{
 			AIFCalculateTerritoryLackingResources = forward;
 		}
-		else if (componentId == 38)
+		else if (id == 38)
 		{
 			AIFCalculateTimeToSpeedup = forward;
 		}
-		else if (componentId == 39)
+		else if (id == 39)
 		{
 			AIFCanBuild = forward;
 		}
-		else if (componentId == 40)
+		else if (id == 40)
 		{
 			AIFCanBuildRandomBuilding = forward;
 		}
-		else if (componentId == 41)
+		else if (id == 41)
 		{
 			AIFCancelEditing = forward;
 		}
-		else if (componentId == 42)
+		else if (id == 42)
 		{
 			AIFCanExchangePet = forward;
 		}
-		else if (componentId == 43)
+		else if (id == 43)
 		{
 			AIFCanResizeResourceStorage = forward;
 		}
-		else if (componentId == 44)
+		else if (id == 44)
 		{
 			AIFCanResizProductStorage = forward;
 		}
-		else if (componentId == 45)
+		else if (id == 45)
 		{
 			AIFCanStoreItem = forward;
 		}
-		else if (componentId == 46)
+		else if (id == 46)
 		{
 			AIFCanStoreWorldTradeItem = forward;
 		}
-		else if (componentId == 47)
+		else if (id == 47)
 		{
 			AIFChallengeFinished = forward;
 		}
-		else if (componentId == 48)
+		else if (id == 48)
 		{
 			AIFCheckLevelCondition = forward;
 		}
-		else if (componentId == 51)
+		else if (id == 51)
 		{
 			AIFCollectAchievements = forward;
 		}
-		else if (componentId == 52)
+		else if (id == 52)
 		{
 			AIFCollectChallenge = forward;
 		}
-		else if (componentId == 53)
+		else if (id == 53)
 		{
 			AIFCollectRandomWorldDecor = forward;
 		}
-		else if (componentId == 54)
+		else if (id == 54)
 		{
 			AIFCollectWorldDecor = forward;
 		}
-		else if (componentId == 57)
+		else if (id == 57)
 		{
 			AIFDefineChallengeAims = forward;
 		}
-		else if (componentId == 58)
+		else if (id == 58)
 		{
 			AIFDefinePetAims = forward;
 		}
-		else if (componentId == 59)
+		else if (id == 59)
 		{
 			AIFDefineQuestAims = forward;
 		}
-		else if (componentId == 60)
+		else if (id == 60)
 		{
 			AIFDefineTradeAims = forward;
 		}
-		else if (componentId == 61)
+		else if (id == 61)
 		{
 			AIFDefineVisitingTraderAims = forward;
 		}
-		else if (componentId == 63)
+		else if (id == 63)
 		{
 			AIFExchangePet = forward;
 		}
-		else if (componentId == 65)
+		else if (id == 65)
 		{
 			AIFFeedPet = forward;
 		}
-		else if (componentId == 66)
+		else if (id == 66)
 		{
 			AIFFihishFulfilledTrade = forward;
 		}
-		else if (componentId == 67)
+		else if (id == 67)
 		{
 			AIFFindTerritoryToUnlock = forward;
 		}
-		else if (componentId == 68)
+		else if (id == 68)
 		{
 			AIFFinishVisitTrade = forward;
 		}
-		else if (componentId == 71)
+		else if (id == 71)
 		{
 			AIFHarvest = forward;
 		}
-		else if (componentId == 72)
+		else if (id == 72)
 		{
 			AIFHasAchievement = forward;
 		}
-		else if (componentId == 73)
+		else if (id == 73)
 		{
 			AIFHasActions = forward;
 		}
-		else if (componentId == 74)
+		else if (id == 74)
 		{
 			AIFHasSellActions = forward;
 		}
-		else if (componentId == 75)
+		else if (id == 75)
 		{
 			AIFHasWorldDecor = forward;
 		}
-		else if (componentId == 80)
+		else if (id == 80)
 		{
 			AIFNeedsToBuild = forward;
 		}
-		else if (componentId == 81)
+		else if (id == 81)
 		{
 			AIFNeedToOpen = forward;
 		}
-		else if (componentId == 83)
+		else if (id == 83)
 		{
 			AIFOpen = forward;
 		}
-		else if (componentId == 86)
+		else if (id == 86)
 		{
 			AIFPickWorldDecor = forward;
 		}
-		else if (componentId == 87)
+		else if (id == 87)
 		{
 			AIFPlant = forward;
 		}
-		else if (componentId == 88)
+		else if (id == 88)
 		{
 			AIFProfLevelupResolve = forward;
 		}
-		else if (componentId == 89)
+		else if (id == 89)
 		{
 			AIFPushBuildingOpenActions = forward;
 		}
-		else if (componentId == 90)
+		else if (id == 90)
 		{
 			AIFPushBuildingRestoreJobs = forward;
 		}
-		else if (componentId == 91)
+		else if (id == 91)
 		{
 			AIFPushJobEntities = forward;
 		}
-		else if (componentId == 92)
+		else if (id == 92)
 		{
 			AIFPushMissingResourceActions = forward;
 		}
-		else if (componentId == 93)
+		else if (id == 93)
 		{
 			AIFPushTradingCanoeActions = forward;
 		}
-		else if (componentId == 95)
+		else if (id == 95)
 		{
 			AIFResetAutomation = forward;
 		}
-		else if (componentId == 97)
+		else if (id == 97)
 		{
 			AIFResizeProductStorage = forward;
 		}
-		else if (componentId == 98)
+		else if (id == 98)
 		{
 			AIFResizeResourceStorage = forward;
 		}
-		else if (componentId == 99)
+		else if (id == 99)
 		{
 			AIFResolveCharOrderWidget = forward;
 		}
-		else if (componentId == 101)
+		else if (id == 101)
 		{
 			AIFSelectBuilding = forward;
 		}
-		else if (componentId == 103)
+		else if (id == 103)
 		{
 			AIFSelectPet = forward;
 		}
-		else if (componentId == 104)
+		else if (id == 104)
 		{
 			AIFSelectToOpen = forward;
 		}
-		else if (componentId == 105)
+		else if (id == 105)
 		{
 			AIFSelectVTCollectContract = forward;
 		}
-		else if (componentId == 106)
+		else if (id == 106)
 		{
 			AIFSelectVTStartContract = forward;
 		}
-		else if (componentId == 107)
+		else if (id == 107)
 		{
 			AIFSelectWorldTrade = forward;
 		}
-		else if (componentId == 108)
+		else if (id == 108)
 		{
 			AIFSellUnneeded = forward;
 		}
-		else if (componentId == 109)
+		else if (id == 109)
 		{
 			AIFShouldCollectWorldDecor = forward;
 		}
-		else if (componentId == 110)
+		else if (id == 110)
 		{
 			AIFShouldRandomlyCollectWorldDecor = forward;
 		}
-		else if (componentId == 111)
+		else if (id == 111)
 		{
 			AIFShouldRecalculateAims = forward;
 		}
-		else if (componentId == 112)
+		else if (id == 112)
 		{
 			AIFSpeedup = forward;
 		}
-		else if (componentId == 113)
+		else if (id == 113)
 		{
 			AIFTapOnFocusedBuilding = forward;
 		}
-		else if (componentId == 114)
+		else if (id == 114)
 		{
 			AIFTapOnFocusedDecor = forward;
 		}
-		else if (componentId == 115)
+		else if (id == 115)
 		{
 			AIFTestStartContract = forward;
 		}
-		else if (componentId == 117)
+		else if (id == 117)
 		{
 			AIFUnlockTerritory = forward;
 		}
-		else if (componentId == 118)
+		else if (id == 118)
 		{
 			AIFWait = forward;
 		}
-		else if (componentId == 119)
+		else if (id == 119)
 		{
 			AIFWorldTrade = forward;
 		}
@@ -3801,280 +3794,279 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 	{
 		// Same contract as SetInitForward, but the delegate replaces the Tick step rather than
 		// preceding it.
-		int componentId = id;
-		if (componentId == 31)
+		if (id == 31)
 		{
 			ATFAnyFinishedVisitTrade = forward;
 		}
-		else if (componentId == 32)
+		else if (id == 32)
 		{
 			ATFAnyFulfilledTrades = forward;
 		}
-		else if (componentId == 33)
+		else if (id == 33)
 		{
 			ATFAutoclickerLogic = forward;
 		}
-		else if (componentId == 34)
+		else if (id == 34)
 		{
 			ATFBuild = forward;
 		}
-		else if (componentId == 35)
+		else if (id == 35)
 		{
 			ATFBuildRandomBuilding = forward;
 		}
-		else if (componentId == 36)
+		else if (id == 36)
 		{
 			ATFBuyInCommunityFale = forward;
 		}
-		else if (componentId == 37)
+		else if (id == 37)
 		{
 			ATFCalculateTerritoryLackingResources = forward;
 		}
-		else if (componentId == 38)
+		else if (id == 38)
 		{
 			ATFCalculateTimeToSpeedup = forward;
 		}
-		else if (componentId == 39)
+		else if (id == 39)
 		{
 			ATFCanBuild = forward;
 		}
-		else if (componentId == 40)
+		else if (id == 40)
 		{
 			ATFCanBuildRandomBuilding = forward;
 		}
-		else if (componentId == 41)
+		else if (id == 41)
 		{
 			ATFCancelEditing = forward;
 		}
-		else if (componentId == 42)
+		else if (id == 42)
 		{
 			ATFCanExchangePet = forward;
 		}
-		else if (componentId == 43)
+		else if (id == 43)
 		{
 			ATFCanResizeResourceStorage = forward;
 		}
-		else if (componentId == 44)
+		else if (id == 44)
 		{
 			ATFCanResizProductStorage = forward;
 		}
-		else if (componentId == 45)
+		else if (id == 45)
 		{
 			ATFCanStoreItem = forward;
 		}
-		else if (componentId == 46)
+		else if (id == 46)
 		{
 			ATFCanStoreWorldTradeItem = forward;
 		}
-		else if (componentId == 47)
+		else if (id == 47)
 		{
 			ATFChallengeFinished = forward;
 		}
-		else if (componentId == 48)
+		else if (id == 48)
 		{
 			ATFCheckLevelCondition = forward;
 		}
-		else if (componentId == 51)
+		else if (id == 51)
 		{
 			ATFCollectAchievements = forward;
 		}
-		else if (componentId == 52)
+		else if (id == 52)
 		{
 			ATFCollectChallenge = forward;
 		}
-		else if (componentId == 53)
+		else if (id == 53)
 		{
 			ATFCollectRandomWorldDecor = forward;
 		}
-		else if (componentId == 54)
+		else if (id == 54)
 		{
 			ATFCollectWorldDecor = forward;
 		}
-		else if (componentId == 57)
+		else if (id == 57)
 		{
 			ATFDefineChallengeAims = forward;
 		}
-		else if (componentId == 58)
+		else if (id == 58)
 		{
 			ATFDefinePetAims = forward;
 		}
-		else if (componentId == 59)
+		else if (id == 59)
 		{
 			ATFDefineQuestAims = forward;
 		}
-		else if (componentId == 60)
+		else if (id == 60)
 		{
 			ATFDefineTradeAims = forward;
 		}
-		else if (componentId == 61)
+		else if (id == 61)
 		{
 			ATFDefineVisitingTraderAims = forward;
 		}
-		else if (componentId == 63)
+		else if (id == 63)
 		{
 			ATFExchangePet = forward;
 		}
-		else if (componentId == 65)
+		else if (id == 65)
 		{
 			ATFFeedPet = forward;
 		}
-		else if (componentId == 66)
+		else if (id == 66)
 		{
 			ATFFihishFulfilledTrade = forward;
 		}
-		else if (componentId == 67)
+		else if (id == 67)
 		{
 			ATFFindTerritoryToUnlock = forward;
 		}
-		else if (componentId == 68)
+		else if (id == 68)
 		{
 			ATFFinishVisitTrade = forward;
 		}
-		else if (componentId == 71)
+		else if (id == 71)
 		{
 			ATFHarvest = forward;
 		}
-		else if (componentId == 72)
+		else if (id == 72)
 		{
 			ATFHasAchievement = forward;
 		}
-		else if (componentId == 73)
+		else if (id == 73)
 		{
 			ATFHasActions = forward;
 		}
-		else if (componentId == 74)
+		else if (id == 74)
 		{
 			ATFHasSellActions = forward;
 		}
-		else if (componentId == 75)
+		else if (id == 75)
 		{
 			ATFHasWorldDecor = forward;
 		}
-		else if (componentId == 80)
+		else if (id == 80)
 		{
 			ATFNeedsToBuild = forward;
 		}
-		else if (componentId == 81)
+		else if (id == 81)
 		{
 			ATFNeedToOpen = forward;
 		}
-		else if (componentId == 83)
+		else if (id == 83)
 		{
 			ATFOpen = forward;
 		}
-		else if (componentId == 86)
+		else if (id == 86)
 		{
 			ATFPickWorldDecor = forward;
 		}
-		else if (componentId == 87)
+		else if (id == 87)
 		{
 			ATFPlant = forward;
 		}
-		else if (componentId == 88)
+		else if (id == 88)
 		{
 			ATFProfLevelupResolve = forward;
 		}
-		else if (componentId == 89)
+		else if (id == 89)
 		{
 			ATFPushBuildingOpenActions = forward;
 		}
-		else if (componentId == 90)
+		else if (id == 90)
 		{
 			ATFPushBuildingRestoreJobs = forward;
 		}
-		else if (componentId == 91)
+		else if (id == 91)
 		{
 			ATFPushJobEntities = forward;
 		}
-		else if (componentId == 92)
+		else if (id == 92)
 		{
 			ATFPushMissingResourceActions = forward;
 		}
-		else if (componentId == 93)
+		else if (id == 93)
 		{
 			ATFPushTradingCanoeActions = forward;
 		}
-		else if (componentId == 95)
+		else if (id == 95)
 		{
 			ATFResetAutomation = forward;
 		}
-		else if (componentId == 97)
+		else if (id == 97)
 		{
 			ATFResizeProductStorage = forward;
 		}
-		else if (componentId == 98)
+		else if (id == 98)
 		{
 			ATFResizeResourceStorage = forward;
 		}
-		else if (componentId == 99)
+		else if (id == 99)
 		{
 			ATFResolveCharOrderWidget = forward;
 		}
-		else if (componentId == 101)
+		else if (id == 101)
 		{
 			ATFSelectBuilding = forward;
 		}
-		else if (componentId == 103)
+		else if (id == 103)
 		{
 			ATFSelectPet = forward;
 		}
-		else if (componentId == 104)
+		else if (id == 104)
 		{
 			ATFSelectToOpen = forward;
 		}
-		else if (componentId == 105)
+		else if (id == 105)
 		{
 			ATFSelectVTCollectContract = forward;
 		}
-		else if (componentId == 106)
+		else if (id == 106)
 		{
 			ATFSelectVTStartContract = forward;
 		}
-		else if (componentId == 107)
+		else if (id == 107)
 		{
 			ATFSelectWorldTrade = forward;
 		}
-		else if (componentId == 108)
+		else if (id == 108)
 		{
 			ATFSellUnneeded = forward;
 		}
-		else if (componentId == 109)
+		else if (id == 109)
 		{
 			ATFShouldCollectWorldDecor = forward;
 		}
-		else if (componentId == 110)
+		else if (id == 110)
 		{
 			ATFShouldRandomlyCollectWorldDecor = forward;
 		}
-		else if (componentId == 111)
+		else if (id == 111)
 		{
 			ATFShouldRecalculateAims = forward;
 		}
-		else if (componentId == 112)
+		else if (id == 112)
 		{
 			ATFSpeedup = forward;
 		}
-		else if (componentId == 113)
+		else if (id == 113)
 		{
 			ATFTapOnFocusedBuilding = forward;
 		}
-		else if (componentId == 114)
+		else if (id == 114)
 		{
 			ATFTapOnFocusedDecor = forward;
 		}
-		else if (componentId == 115)
+		else if (id == 115)
 		{
 			ATFTestStartContract = forward;
 		}
-		else if (componentId == 117)
+		else if (id == 117)
 		{
 			ATFUnlockTerritory = forward;
 		}
-		else if (componentId == 118)
+		else if (id == 118)
 		{
 			ATFWait = forward;
 		}
-		else if (componentId == 119)
+		else if (id == 119)
 		{
 			ATFWorldTrade = forward;
 		}
@@ -4089,280 +4081,279 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 	public override bool SetResetForward(int id, Behave.Runtime.ResetForward forward)
 	{
 		// Same contract again, for the Reset step.
-		int componentId = id;
-		if (componentId == 31)
+		if (id == 31)
 		{
 			ARFAnyFinishedVisitTrade = forward;
 		}
-		else if (componentId == 32)
+		else if (id == 32)
 		{
 			ARFAnyFulfilledTrades = forward;
 		}
-		else if (componentId == 33)
+		else if (id == 33)
 		{
 			ARFAutoclickerLogic = forward;
 		}
-		else if (componentId == 34)
+		else if (id == 34)
 		{
 			ARFBuild = forward;
 		}
-		else if (componentId == 35)
+		else if (id == 35)
 		{
 			ARFBuildRandomBuilding = forward;
 		}
-		else if (componentId == 36)
+		else if (id == 36)
 		{
 			ARFBuyInCommunityFale = forward;
 		}
-		else if (componentId == 37)
+		else if (id == 37)
 		{
 			ARFCalculateTerritoryLackingResources = forward;
 		}
-		else if (componentId == 38)
+		else if (id == 38)
 		{
 			ARFCalculateTimeToSpeedup = forward;
 		}
-		else if (componentId == 39)
+		else if (id == 39)
 		{
 			ARFCanBuild = forward;
 		}
-		else if (componentId == 40)
+		else if (id == 40)
 		{
 			ARFCanBuildRandomBuilding = forward;
 		}
-		else if (componentId == 41)
+		else if (id == 41)
 		{
 			ARFCancelEditing = forward;
 		}
-		else if (componentId == 42)
+		else if (id == 42)
 		{
 			ARFCanExchangePet = forward;
 		}
-		else if (componentId == 43)
+		else if (id == 43)
 		{
 			ARFCanResizeResourceStorage = forward;
 		}
-		else if (componentId == 44)
+		else if (id == 44)
 		{
 			ARFCanResizProductStorage = forward;
 		}
-		else if (componentId == 45)
+		else if (id == 45)
 		{
 			ARFCanStoreItem = forward;
 		}
-		else if (componentId == 46)
+		else if (id == 46)
 		{
 			ARFCanStoreWorldTradeItem = forward;
 		}
-		else if (componentId == 47)
+		else if (id == 47)
 		{
 			ARFChallengeFinished = forward;
 		}
-		else if (componentId == 48)
+		else if (id == 48)
 		{
 			ARFCheckLevelCondition = forward;
 		}
-		else if (componentId == 51)
+		else if (id == 51)
 		{
 			ARFCollectAchievements = forward;
 		}
-		else if (componentId == 52)
+		else if (id == 52)
 		{
 			ARFCollectChallenge = forward;
 		}
-		else if (componentId == 53)
+		else if (id == 53)
 		{
 			ARFCollectRandomWorldDecor = forward;
 		}
-		else if (componentId == 54)
+		else if (id == 54)
 		{
 			ARFCollectWorldDecor = forward;
 		}
-		else if (componentId == 57)
+		else if (id == 57)
 		{
 			ARFDefineChallengeAims = forward;
 		}
-		else if (componentId == 58)
+		else if (id == 58)
 		{
 			ARFDefinePetAims = forward;
 		}
-		else if (componentId == 59)
+		else if (id == 59)
 		{
 			ARFDefineQuestAims = forward;
 		}
-		else if (componentId == 60)
+		else if (id == 60)
 		{
 			ARFDefineTradeAims = forward;
 		}
-		else if (componentId == 61)
+		else if (id == 61)
 		{
 			ARFDefineVisitingTraderAims = forward;
 		}
-		else if (componentId == 63)
+		else if (id == 63)
 		{
 			ARFExchangePet = forward;
 		}
-		else if (componentId == 65)
+		else if (id == 65)
 		{
 			ARFFeedPet = forward;
 		}
-		else if (componentId == 66)
+		else if (id == 66)
 		{
 			ARFFihishFulfilledTrade = forward;
 		}
-		else if (componentId == 67)
+		else if (id == 67)
 		{
 			ARFFindTerritoryToUnlock = forward;
 		}
-		else if (componentId == 68)
+		else if (id == 68)
 		{
 			ARFFinishVisitTrade = forward;
 		}
-		else if (componentId == 71)
+		else if (id == 71)
 		{
 			ARFHarvest = forward;
 		}
-		else if (componentId == 72)
+		else if (id == 72)
 		{
 			ARFHasAchievement = forward;
 		}
-		else if (componentId == 73)
+		else if (id == 73)
 		{
 			ARFHasActions = forward;
 		}
-		else if (componentId == 74)
+		else if (id == 74)
 		{
 			ARFHasSellActions = forward;
 		}
-		else if (componentId == 75)
+		else if (id == 75)
 		{
 			ARFHasWorldDecor = forward;
 		}
-		else if (componentId == 80)
+		else if (id == 80)
 		{
 			ARFNeedsToBuild = forward;
 		}
-		else if (componentId == 81)
+		else if (id == 81)
 		{
 			ARFNeedToOpen = forward;
 		}
-		else if (componentId == 83)
+		else if (id == 83)
 		{
 			ARFOpen = forward;
 		}
-		else if (componentId == 86)
+		else if (id == 86)
 		{
 			ARFPickWorldDecor = forward;
 		}
-		else if (componentId == 87)
+		else if (id == 87)
 		{
 			ARFPlant = forward;
 		}
-		else if (componentId == 88)
+		else if (id == 88)
 		{
 			ARFProfLevelupResolve = forward;
 		}
-		else if (componentId == 89)
+		else if (id == 89)
 		{
 			ARFPushBuildingOpenActions = forward;
 		}
-		else if (componentId == 90)
+		else if (id == 90)
 		{
 			ARFPushBuildingRestoreJobs = forward;
 		}
-		else if (componentId == 91)
+		else if (id == 91)
 		{
 			ARFPushJobEntities = forward;
 		}
-		else if (componentId == 92)
+		else if (id == 92)
 		{
 			ARFPushMissingResourceActions = forward;
 		}
-		else if (componentId == 93)
+		else if (id == 93)
 		{
 			ARFPushTradingCanoeActions = forward;
 		}
-		else if (componentId == 95)
+		else if (id == 95)
 		{
 			ARFResetAutomation = forward;
 		}
-		else if (componentId == 97)
+		else if (id == 97)
 		{
 			ARFResizeProductStorage = forward;
 		}
-		else if (componentId == 98)
+		else if (id == 98)
 		{
 			ARFResizeResourceStorage = forward;
 		}
-		else if (componentId == 99)
+		else if (id == 99)
 		{
 			ARFResolveCharOrderWidget = forward;
 		}
-		else if (componentId == 101)
+		else if (id == 101)
 		{
 			ARFSelectBuilding = forward;
 		}
-		else if (componentId == 103)
+		else if (id == 103)
 		{
 			ARFSelectPet = forward;
 		}
-		else if (componentId == 104)
+		else if (id == 104)
 		{
 			ARFSelectToOpen = forward;
 		}
-		else if (componentId == 105)
+		else if (id == 105)
 		{
 			ARFSelectVTCollectContract = forward;
 		}
-		else if (componentId == 106)
+		else if (id == 106)
 		{
 			ARFSelectVTStartContract = forward;
 		}
-		else if (componentId == 107)
+		else if (id == 107)
 		{
 			ARFSelectWorldTrade = forward;
 		}
-		else if (componentId == 108)
+		else if (id == 108)
 		{
 			ARFSellUnneeded = forward;
 		}
-		else if (componentId == 109)
+		else if (id == 109)
 		{
 			ARFShouldCollectWorldDecor = forward;
 		}
-		else if (componentId == 110)
+		else if (id == 110)
 		{
 			ARFShouldRandomlyCollectWorldDecor = forward;
 		}
-		else if (componentId == 111)
+		else if (id == 111)
 		{
 			ARFShouldRecalculateAims = forward;
 		}
-		else if (componentId == 112)
+		else if (id == 112)
 		{
 			ARFSpeedup = forward;
 		}
-		else if (componentId == 113)
+		else if (id == 113)
 		{
 			ARFTapOnFocusedBuilding = forward;
 		}
-		else if (componentId == 114)
+		else if (id == 114)
 		{
 			ARFTapOnFocusedDecor = forward;
 		}
-		else if (componentId == 115)
+		else if (id == 115)
 		{
 			ARFTestStartContract = forward;
 		}
-		else if (componentId == 117)
+		else if (id == 117)
 		{
 			ARFUnlockTerritory = forward;
 		}
-		else if (componentId == 118)
+		else if (id == 118)
 		{
 			ARFWait = forward;
 		}
-		else if (componentId == 119)
+		else if (id == 119)
 		{
 			ARFWorldTrade = forward;
 		}
@@ -4841,8 +4832,8 @@ public class BTAutomationT0 : Behave.Runtime.Tree
 			switch (result)
 			{
 				case Behave.Runtime.BehaveResult.Success:
-					// After 72 succeeds, line 4769 re-ticks at once, so 51 runs in the same tick
-					// as the check that enabled it.
+					// After 72 succeeds, the switch below re-ticks at once, so 51 runs in the same
+					// tick as the check that enabled it.
 					if (++idx8 >= 2)
 					{
 						Reset8(sender);
