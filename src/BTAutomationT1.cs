@@ -49,7 +49,7 @@ public class BTAutomationT1 : Behave.Runtime.Tree
 	internal BTAutomationT1(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection collection) : this(agent, collection, true)
 	{ }
 	
-	internal BTAutomationT1(BAAutomation_BLAutomation agent, Behave.Runtime.ICollection collection) : this((Behave.Runtime.IAgent)agent, collection, false)
+	internal BTAutomationT1(BAAutomation_BLAutomation agent, Behave.Runtime.ICollection collection) : this(agent, collection, false)
 	{ }
 	
 	private bool init0 = true;
@@ -416,12 +416,12 @@ public class BTAutomationT1 : Behave.Runtime.Tree
 		// through to Tick0, and only Running stops here.
 		// While action 71 is Running (rst0), ref1 finished on an earlier tick: it is not run
 		// again, and action 71 resumes.
-		BehaveResult nrsult = rst0 ? result2 : (result2 = Tick1(sender));
-		switch (nrsult)
+		BehaveResult result = rst0 ? result2 : (result2 = Tick1(sender));
+		switch (result)
 		{
 			case BehaveResult.Success: { Reset1(sender); break; }
 			case BehaveResult.Failure: { Reset1(sender); break; }
-			default: return nrsult;
+			default: return result;
 		}
 		switch (Tick0(sender))
 		{
@@ -431,7 +431,7 @@ public class BTAutomationT1 : Behave.Runtime.Tree
 			case BehaveResult.Running: return BehaveResult.Running;
 			// When action 71 fails, the branch reports ref1's earlier result rather than the
 			// failure. For example, ref1 Success followed by a failed action 71 yields Success.
-			default: { Reset2(sender); return nrsult; }
+			default: { Reset2(sender); return result; }
 		}
 	}
 
