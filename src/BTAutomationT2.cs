@@ -26,17 +26,14 @@ public class BTAutomationT2: Behave.Runtime.Tree
 		
 		ActiveCollection = collection;
 		ActiveContext = 29;
-		int tempID = 120;
-		LastTickedAction = tempID;
-		tempID = tempID;
-		LastTicked = tempID;
-		ActiveID = tempID;
+		LastTickedAction = 120;
+		LastTicked = 120;
+		ActiveID = 120;
 		LastTickedDecorator = 121;
 		ActiveComponent = -1;
 		
-		bool tempTick = false;
-		TickInit = tempTick;
-		TickActive = tempTick;
+		TickInit = false;
+		TickActive = false;
 		
 		Init(agent);
 		if (reflectAgent) ReflectForwards(agent);
@@ -48,7 +45,7 @@ public class BTAutomationT2: Behave.Runtime.Tree
 	/// A typed agent is dispatched directly in TickAgent and ResetAgent, so reflecting its methods
 	/// into forwards is not needed.
 	/// </summary>
-	internal BTAutomationT2(BAAutomation_BLAutomation agent, ICollection collection): this((Behave.Runtime.IAgent)agent, collection, false) {}
+	internal BTAutomationT2(BAAutomation_BLAutomation agent, ICollection collection): this(agent, collection, false) {}
 	
 	internal BTAutomationT2()
 	{
@@ -141,9 +138,8 @@ public class BTAutomationT2: Behave.Runtime.Tree
 		ActiveData = null;
 		ActiveAgent = null;
 		ActiveContext = 29;
-		int tempID = 120;
-		LastTickedAction = tempID;
-		LastTicked = tempID;
+		LastTickedAction = 120;
+		LastTicked = 120;
 		LastTickedDecorator = 121;
 	}
 
@@ -342,7 +338,7 @@ public class BTAutomationT2: Behave.Runtime.Tree
 		rst0 = true;
 		SetActiveComponent(0);
 		BehaveResult result = sender.TickAgent(87,init0,sender,string.Empty,0);
-		int tempID = 87; sender.LastTickedAction = tempID; sender.LastTicked = tempID;
+		sender.LastTickedAction = sender.LastTicked = 87;
 		
 		// Init is requested again only after the leaf has finished. While it reports Running, the
 		// next tick calls only its tick handler.
@@ -380,37 +376,34 @@ public class BTAutomationT2: Behave.Runtime.Tree
 		// Each pass first runs the planting leaf; only a Running result is returned to the caller,
 		// and both Success and Failure move on to the contract sub-tree. The planting result is
 		// what the tree returns once the contract check fails.
-		while (true)
+		// While the sub-tree is Running (rst2), planting finished on an earlier tick: it is not
+		// run again, and the sub-tree resumes.
+		BehaveResult result = rst2 ? result1 : (result1 = Tick0(sender));
+		switch (result)
 		{
-			// While the sub-tree is Running (rst2), planting finished on an earlier tick: it is not
-			// run again, and the sub-tree resumes.
-			BehaveResult result = rst2 ? result1 : (result1 = Tick0(sender));
-			switch (result)
-			{
-				case BehaveResult.Success:
-					Reset0(sender);
-					break;
-				case BehaveResult.Failure:
-					Reset0(sender);
-					break;
-				default:
-					return result;
-			}
+			case BehaveResult.Success:
+				Reset0(sender);
+				break;
+			case BehaveResult.Failure:
+				Reset0(sender);
+				break;
+			default:
+				return result;
+		}
 
-			// Success resets this whole sequence and returns Running, so the next tick plants again.
-			switch (Tick2(sender))
-			{
-				case BehaveResult.Success:
-					Reset1(sender);
-					return BehaveResult.Running;
-				case BehaveResult.Running:
-					return BehaveResult.Running;
-				// Failure of the sub-tree resets the sequence. The value returned is the planting
-				// leaf's result from this pass, not the sub-tree's.
-				default:
-					Reset1(sender);
-					return result;
-			}
+		// Success resets this whole sequence and returns Running, so the next tick plants again.
+		switch (Tick2(sender))
+		{
+			case BehaveResult.Success:
+				Reset1(sender);
+				return BehaveResult.Running;
+			case BehaveResult.Running:
+				return BehaveResult.Running;
+			// Failure of the sub-tree resets the sequence. The value returned is the planting
+			// leaf's result from this pass, not the sub-tree's.
+			default:
+				Reset1(sender);
+				return result;
 		}
 	}
 	
