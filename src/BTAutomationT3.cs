@@ -26,16 +26,13 @@ public class BTAutomationT3 : Behave.Runtime.Tree
         Behave.Runtime.Core.Init();
         this.ActiveCollection = collection;
         this.ActiveContext = 29;
-        int activeIDLastTickedAction = 120;
-        this.LastTickedAction = activeIDLastTickedAction;
-        activeIDLastTickedAction = activeIDLastTickedAction;
-        this.LastTicked = activeIDLastTickedAction;
-        this.ActiveID = activeIDLastTickedAction;
+        this.LastTickedAction = 120;
+        this.LastTicked = 120;
+        this.ActiveID = 120;
         this.LastTickedDecorator = 121;
         this.ActiveComponent = -1;
-        bool initialised = false;
-        this.TickInit = initialised;
-        this.TickActive = initialised;
+        this.TickInit = false;
+        this.TickActive = false;
         this.Init(agent);
         // The constructor taking the typed agent passes false, since TickAgent already calls that
         // type's methods directly.
@@ -91,7 +88,6 @@ public class BTAutomationT3 : Behave.Runtime.Tree
     private void SetActiveComponent(int id)
     {
         this.ActiveComponent = id;
-        int activeIDLastTickedAction = id;
         this.ActiveReferenceTree = null;
     }
     
@@ -136,9 +132,8 @@ public class BTAutomationT3 : Behave.Runtime.Tree
         this.ActiveAgent = null;
         // Restores the same idle IDs the constructor sets (120 for action and tick, 121 for
         // decorator, context 29).
-        int activeIDLastTickedAction = 120;
-        this.LastTickedAction = activeIDLastTickedAction;
-        this.LastTicked = activeIDLastTickedAction;
+        this.LastTickedAction = 120;
+        this.LastTicked = 120;
         this.LastTickedDecorator = 121;
         this.ActiveContext = 29;
     }
@@ -358,26 +353,24 @@ public class BTAutomationT3 : Behave.Runtime.Tree
                 this.Reset0(sender);
                 return Behave.Runtime.BehaveResult.Success;
         }
-        Behave.Runtime.BehaveResult r_ = result;
-        switch (r_)
+        switch (result)
         {
             case Behave.Runtime.BehaveResult.Success:
                 // Advance to the next child. Reaching 2 means both children succeeded, so state is
                 // cleared before returning Success, leaving the next tick to start again at 105.
-                System.Int32 i_ = (this.idx0 = (this.idx0 + 1));
-                if ((i_ >= 2))
+                this.idx0 = (this.idx0 + 1);
+                if ((this.idx0 >= 2))
                 {
                     this.Reset0(sender);
                     return Behave.Runtime.BehaveResult.Success;
                 }
-                // Both checks reduce to idx0 == 1 or 2; the second cannot be reached because 2
-                // returned above. Recursing runs the next child in the same tick instead of
-                // waiting a frame.
-                if ((((this.idx0 - 1) + 1) == 1))
+                // The idx0 == 2 check cannot be reached, because 2 returned above. Recursing runs
+                // the next child in the same tick instead of waiting a frame.
+                if ((this.idx0 == 1))
                 {
                     return this.Tick0(sender);
                 }
-                if ((((this.idx0 - 1) + 1) == 2))
+                if ((this.idx0 == 2))
                 {
                     return this.Tick0(sender);
                 }
@@ -416,14 +409,12 @@ public class BTAutomationT3 : Behave.Runtime.Tree
         this.rst1 = true;
         this.SetActiveComponent(1);
         Behave.Runtime.BehaveResult result = sender.TickAgent(45, this.init1, sender, string.Empty, 0F);
-        int ltA = 45;
-        sender.LastTickedAction = ltA;
-        sender.LastTicked = ltA;
+        sender.LastTickedAction = 45;
+        sender.LastTicked = 45;
         // init1 stays false only while the action is Running, so its Init handler runs once at the
         // start of each new run and not on continuation ticks.
-        this.init1 = (bool)(result == Behave.Runtime.BehaveResult.Running? false : true);
-        Behave.Runtime.BehaveResult r_ = result;
-        switch (r_)
+        this.init1 = (result != Behave.Runtime.BehaveResult.Running);
+        switch (result)
         {
             case Behave.Runtime.BehaveResult.Success:
                 this.Reset1(sender);
@@ -452,12 +443,10 @@ public class BTAutomationT3 : Behave.Runtime.Tree
         this.rst2 = true;
         this.SetActiveComponent(2);
         Behave.Runtime.BehaveResult result = sender.TickAgent(105, this.init2, sender, string.Empty, 0F);
-        int ltA = 105;
-        sender.LastTickedAction = ltA;
-        sender.LastTicked = ltA;
-        this.init2 = (bool)(result == Behave.Runtime.BehaveResult.Running? false : true);
-        Behave.Runtime.BehaveResult r_ = result;
-        switch (r_)
+        sender.LastTickedAction = 105;
+        sender.LastTicked = 105;
+        this.init2 = (result != Behave.Runtime.BehaveResult.Running);
+        switch (result)
         {
             case Behave.Runtime.BehaveResult.Success:
                 this.Reset2(sender);

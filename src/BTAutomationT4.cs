@@ -26,16 +26,13 @@ public class BTAutomationT4 : Behave.Runtime.Tree
         Behave.Runtime.Core.Init();
         this.ActiveCollection = collection;
         this.ActiveContext = 29;
-        int activeIDLastTickedAction = 120;
-        this.LastTickedAction = activeIDLastTickedAction;
-        activeIDLastTickedAction = activeIDLastTickedAction;
-        this.LastTicked = activeIDLastTickedAction;
-        this.ActiveID = activeIDLastTickedAction;
+        this.LastTickedAction = 120;
+        this.LastTicked = 120;
+        this.ActiveID = 120;
         this.LastTickedDecorator = 121;
         this.ActiveComponent = -1;
-        bool initialised = false;
-        this.TickInit = initialised;
-        this.TickActive = initialised;
+        this.TickInit = false;
+        this.TickActive = false;
         this.Init(agent);
         if (reflectAgent)
         {
@@ -89,7 +86,6 @@ public class BTAutomationT4 : Behave.Runtime.Tree
     private void SetActiveComponent(int id)
     {
         this.ActiveComponent = id;
-        int activeIDLastTickedAction = id;
         this.ActiveReferenceTree = null;
     }
     
@@ -131,9 +127,8 @@ public class BTAutomationT4 : Behave.Runtime.Tree
         this.Reset1(sender);
         this.ActiveData = null;
         this.ActiveAgent = null;
-        int activeIDLastTickedAction = 120;
-        this.LastTickedAction = activeIDLastTickedAction;
-        this.LastTicked = activeIDLastTickedAction;
+        this.LastTickedAction = 120;
+        this.LastTicked = 120;
         this.LastTickedDecorator = 121;
         this.ActiveContext = 29;
     }
@@ -325,14 +320,12 @@ public class BTAutomationT4 : Behave.Runtime.Tree
         this.rst0 = true;
         this.SetActiveComponent(0);
         Behave.Runtime.BehaveResult result = sender.TickAgent(115, this.init0, sender, string.Empty, 0F);
-        int ltA = 115;
-        sender.LastTickedAction = ltA;
-        sender.LastTicked = ltA;
+        sender.LastTickedAction = 115;
+        sender.LastTicked = 115;
         // init0 is true again after any non-Running result, so the next run calls Init for 115
         // once more.
-        this.init0 = (bool)(result == Behave.Runtime.BehaveResult.Running? false : true);
-        Behave.Runtime.BehaveResult r_ = result;
-        switch (r_)
+        this.init0 = (result != Behave.Runtime.BehaveResult.Running);
+        switch (result)
         {
             case Behave.Runtime.BehaveResult.Success:
                 this.Reset0(sender);
@@ -377,26 +370,24 @@ public class BTAutomationT4 : Behave.Runtime.Tree
                 this.Reset1(sender);
                 return Behave.Runtime.BehaveResult.Success;
         }
-        Behave.Runtime.BehaveResult r_ = result;
-        switch (r_)
+        switch (result)
         {
             case Behave.Runtime.BehaveResult.Success:
                 // After 115 succeeds idx1 becomes 1 and 106 is ticked in the same frame by
                 // recursion; reaching 2 means both succeeded and the sequence resets for the next
                 // evaluation.
-                System.Int32 i_ = (this.idx1 = (this.idx1 + 1));
-                if ((i_ >= 2))
+                this.idx1 = (this.idx1 + 1);
+                if ((this.idx1 >= 2))
                 {
                     this.Reset1(sender);
                     return Behave.Runtime.BehaveResult.Success;
                 }
-                // Both conditions simplify to idx1 == 1 or 2, and 2 has already returned, so only
-                // the first can fire.
-                if ((((this.idx1 - 1) + 1) == 1))
+                // 2 has already returned, so only the first condition can fire.
+                if ((this.idx1 == 1))
                 {
                     return this.Tick1(sender);
                 }
-                if ((((this.idx1 - 1) + 1) == 2))
+                if ((this.idx1 == 2))
                 {
                     return this.Tick1(sender);
                 }
@@ -434,13 +425,11 @@ public class BTAutomationT4 : Behave.Runtime.Tree
         this.rst2 = true;
         this.SetActiveComponent(2);
         Behave.Runtime.BehaveResult result = sender.TickAgent(106, this.init2, sender, string.Empty, 0F);
-        int ltA = 106;
-        sender.LastTickedAction = ltA;
-        sender.LastTicked = ltA;
+        sender.LastTickedAction = 106;
+        sender.LastTicked = 106;
         // init2 is cleared only while 106 is Running, so a fresh run always gets its Init call.
-        this.init2 = (bool)(result == Behave.Runtime.BehaveResult.Running? false : true);
-        Behave.Runtime.BehaveResult r_ = result;
-        switch (r_)
+        this.init2 = (result != Behave.Runtime.BehaveResult.Running);
+        switch (result)
         {
             case Behave.Runtime.BehaveResult.Success:
                 this.Reset2(sender);
