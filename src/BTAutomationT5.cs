@@ -59,7 +59,7 @@ using Behave.Runtime;
     /// path.
     /// </summary>
     internal BTAutomationT5( BAAutomation_BLAutomation agent, ICollection collection )
-        : this( (IAgent)agent, collection, false )
+        : this( agent, collection, false )
     {
     }
     
