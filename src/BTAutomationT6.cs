@@ -51,7 +51,7 @@ public class BTAutomationT6 : Tree
     /// when no forward is set.
     /// </summary>
     internal BTAutomationT6(BAAutomation_BLAutomation agent, ICollection collection)
-        : this((IAgent)agent, collection, false)
+        : this(agent, collection, false)
     {
     }
     
@@ -568,8 +568,7 @@ public class BTAutomationT6 : Tree
             // Each child gets its own tick. After CanBuild succeeds, idx6 is 1 and Running is
             // returned, so Build runs on the next tick; after Build succeeds, idx6 is 2 and the
             // sequence reports Success.
-            int tmp = ++idx6;
-            if (tmp >= 2)
+            if (++idx6 >= 2)
             {
                 Reset6(sender);
                 return BehaveResult.Success;
