@@ -38,7 +38,7 @@ public class BTAutomationT7 : Tree
 
 	// Constructor specialized for agent BAAutomation_BLAutomation - updates slightly faster
 	internal BTAutomationT7(BAAutomation_BLAutomation agent, ICollection collection)
-	: this((IAgent)agent, collection, false)
+	: this(agent, collection, false)
 	{
 	}
 
@@ -422,13 +422,13 @@ public class BTAutomationT7 : Tree
 
 		// While SelectToOpen is Running (rst3), Open finished on an earlier tick: it is not run
 		// again, and SelectToOpen resumes.
-		BehaveResult decoratorResult = rst3 ? result1 : (result1 = Tick2(sender));
-		switch(decoratorResult)
+		BehaveResult result = rst3 ? result1 : (result1 = Tick2(sender));
+		switch(result)
 		{
 			case BehaveResult.Success:
 			case BehaveResult.Failure:
 				Reset2(sender); break; // Continue with other nodes
-		    default: return decoratorResult; // Return Running
+		    default: return result; // Return Running
 		}
 
 		switch(Tick3(sender))
@@ -445,14 +445,14 @@ public class BTAutomationT7 : Tree
 		// When SelectToOpen fails, the branch returns Open's own result. For example, Open Success
 		// followed by SelectToOpen Failure yields Success.
 		Reset1(sender); // Reset sender parent in case ticked failure
-		return decoratorResult;
+		return result;
 	}
 
 	void Reset1(Tree sender)
 	{
 		if(!rst1)
 			return;
-		Reset2(sender); // Reset decorator
+		Reset2(sender); // Reset Open
 		Reset3(sender); // Resets agent node if ticked successfully
 
 		rst1 = false;
