@@ -38,7 +38,7 @@ public class BTAutomationT8 : Tree
 
 	// Constructor specialized for agent BAAutomation_BLAutomation - updates slightly faster
 	internal BTAutomationT8(BAAutomation_BLAutomation agent, ICollection collection)
-	: this((IAgent)agent, collection, false)
+	: this(agent, collection, false)
 	{
 	}
 
