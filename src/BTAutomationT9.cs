@@ -155,11 +155,11 @@ public class BTAutomationT9 : Behave.Runtime.Tree {
 internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection collection, bool reflectAgent)  {
         Behave.Runtime.Core.Init();
         ActiveCollection = collection;
-        ActiveContext = (int)29;
-        LastTickedAction = (int)120;
-        LastTicked = (int)120;
-        ActiveID = (int)120;
-        LastTickedDecorator = (int)121;
+        ActiveContext = 29;
+        LastTickedAction = 120;
+        LastTicked = 120;
+        ActiveID = 120;
+        LastTickedDecorator = 121;
         ActiveComponent = -1;
         TickInit = false;
         TickActive = false;
@@ -178,7 +178,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
     /// Tick and Reset methods directly.
     /// </summary>
     internal BTAutomationT9(BAAutomation_BLAutomation agent, Behave.Runtime.ICollection collection)
-        :this((Behave.Runtime.IAgent)agent, collection, false) { }
+        :this(agent, collection, false) { }
 
     // Condition initialization
     private bool init1 = true;
@@ -320,17 +320,17 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
         ActiveAgent = null;
         // These are the same values the constructor sets, so after a reset the tree looks as if it
         // had never been ticked.
-        LastTickedAction = (int)120;
-        LastTicked = (int)120;
-        LastTickedDecorator = (int)121;
-        ActiveContext = (int)29;
+        LastTickedAction = 120;
+        LastTicked = 120;
+        LastTickedDecorator = 121;
+        ActiveContext = 29;
     }
 
     /// <summary>
     /// Ticks any of the actions placed outside BTAutomation
     /// </summary>
     public override Behave.Runtime.BehaveResult TickAgent(int id, bool init, Behave.Runtime.Tree sender, string stringParameter, float floatParameter) {
-        BehaveResult newState = BehaveResult.Success;
+        BehaveResult result = BehaveResult.Success;
         ActiveID = id;
         TickInit = init;
         ActiveStringParameter = stringParameter;
@@ -338,623 +338,623 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
         // Each case tries three handlers in order: a forward set through SetInitForward or
         // SetTickForward or reflection, then the typed agent's own method, then the generic agent.
         switch(id) {
-        case (int)101: {/*SelectBuildingAction*/
+        case 101: {/*SelectBuildingAction*/
             // Init runs only on the first tick of an activation. Callers pass their initN flag,
             // which stays false while the action reports Running.
             if(init) {
                 if(AIFSelectBuilding != null) {
-                    newState = AIFSelectBuilding(sender);
+                    result = AIFSelectBuilding(sender);
                 }
                 else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-                {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitSelectBuildingAction(sender);
+                {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitSelectBuildingAction(sender);
                 }
                 // If init fails, the tick step is skipped and Failure is returned. The same rule
                 // applies in every case below.
-                if(newState == BehaveResult.Failure) { break; }
+                if(result == BehaveResult.Failure) { break; }
             }
 
             if(ATFSelectBuilding != null) {
-                newState = ATFSelectBuilding(sender);
+                result = ATFSelectBuilding(sender);
             }
             else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-            {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickSelectBuildingAction(sender);
+            {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickSelectBuildingAction(sender);
             }
-            else { newState = sender.ActiveAgent.Tick(sender);
+            else { result = sender.ActiveAgent.Tick(sender);
             }
             break; }
-        case (int)36: {/*BuyInCommunityFaleAction*/
+        case 36: {/*BuyInCommunityFaleAction*/
             if(init) {
                 if(AIFBuyInCommunityFale != null) {
-                    newState = AIFBuyInCommunityFale(sender);
+                    result = AIFBuyInCommunityFale(sender);
                 }
                 else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-                {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitBuyInCommunityFaleAction(sender);
+                {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitBuyInCommunityFaleAction(sender);
                 }
-                if(newState == BehaveResult.Failure) { break; }
+                if(result == BehaveResult.Failure) { break; }
             }
 
             if(ATFBuyInCommunityFale != null) {
-                newState = ATFBuyInCommunityFale(sender);
+                result = ATFBuyInCommunityFale(sender);
             }
             else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-            {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickBuyInCommunityFaleAction(sender);
+            {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickBuyInCommunityFaleAction(sender);
             }
-            else { newState = sender.ActiveAgent.Tick(sender);
+            else { result = sender.ActiveAgent.Tick(sender);
             }
             break; }
-        case (int)73: {/*HasActionsAction*/
+        case 73: {/*HasActionsAction*/
             if(init) {
                 if(AIFHasActions != null) {
-                    newState = AIFHasActions(sender);
+                    result = AIFHasActions(sender);
                 }
                 else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-                {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitHasActionsAction(sender);
+                {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitHasActionsAction(sender);
                 }
-                if(newState == BehaveResult.Failure) { break; }
+                if(result == BehaveResult.Failure) { break; }
             }
 
             if(ATFHasActions != null) {
-                newState = ATFHasActions(sender);
+                result = ATFHasActions(sender);
             }
             else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-            {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickHasActionsAction(sender);
+            {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickHasActionsAction(sender);
             }
-            else { newState = sender.ActiveAgent.Tick(sender);
+            else { result = sender.ActiveAgent.Tick(sender);
             }
             break; }
-        case (int)80: {/*NeedsToBuildAction*/
+        case 80: {/*NeedsToBuildAction*/
             if(init) {
                 if(AIFNeedsToBuild != null) {
-                    newState = AIFNeedsToBuild(sender);
+                    result = AIFNeedsToBuild(sender);
                 }
                 else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-                {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitNeedsToBuildAction(sender);
+                {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitNeedsToBuildAction(sender);
                 }
-                if(newState == BehaveResult.Failure) { break; }
+                if(result == BehaveResult.Failure) { break; }
             }
 
             if(ATFNeedsToBuild != null) {
-                newState = ATFNeedsToBuild(sender);
+                result = ATFNeedsToBuild(sender);
             }
             else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-            {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickNeedsToBuildAction(sender);
+            {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickNeedsToBuildAction(sender);
             }
-            else { newState = sender.ActiveAgent.Tick(sender);
+            else { result = sender.ActiveAgent.Tick(sender);
             }
             break; }
-        case (int)119: {/*WorldTradeAction*/
+        case 119: {/*WorldTradeAction*/
             if(init) {
                 if(AIFWorldTrade != null) {
-                    newState = AIFWorldTrade(sender);
+                    result = AIFWorldTrade(sender);
                 }
                 else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-                {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitWorldTradeAction(sender);
+                {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitWorldTradeAction(sender);
                 }
-                if(newState == BehaveResult.Failure) { break; }
+                if(result == BehaveResult.Failure) { break; }
             }
 
             if(ATFWorldTrade != null) {
-                newState = ATFWorldTrade(sender);
+                result = ATFWorldTrade(sender);
             }
             else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-            {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickWorldTradeAction(sender);
+            {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickWorldTradeAction(sender);
             }
-            else { newState = sender.ActiveAgent.Tick(sender);
+            else { result = sender.ActiveAgent.Tick(sender);
             }
             break; }
-        case (int)104: {/*SelectToOpenAction*/
+        case 104: {/*SelectToOpenAction*/
             if(init) {
                 if(AIFSelectToOpen != null) {
-                    newState = AIFSelectToOpen(sender);
+                    result = AIFSelectToOpen(sender);
                 }
                 else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-                {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitSelectToOpenAction(sender);
+                {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitSelectToOpenAction(sender);
                 }
-                if(newState == BehaveResult.Failure) { break; }
+                if(result == BehaveResult.Failure) { break; }
             }
 
             if(ATFSelectToOpen != null) {
-                newState = ATFSelectToOpen(sender);
+                result = ATFSelectToOpen(sender);
             }
             else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-            {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickSelectToOpenAction(sender);
+            {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickSelectToOpenAction(sender);
             }
-            else { newState = sender.ActiveAgent.Tick(sender);
+            else { result = sender.ActiveAgent.Tick(sender);
             }
             break; }
-        case (int)81: {/*NeedToOpenAction*/
+        case 81: {/*NeedToOpenAction*/
             if(init) {
                 if(AIFNeedToOpen != null) {
-                    newState = AIFNeedToOpen(sender);
+                    result = AIFNeedToOpen(sender);
                 }
                 else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-                {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitNeedToOpenAction(sender);
+                {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitNeedToOpenAction(sender);
                 }
-                if(newState == BehaveResult.Failure) { break; }
+                if(result == BehaveResult.Failure) { break; }
             }
 
             if(ATFNeedToOpen != null) {
-                newState = ATFNeedToOpen(sender);
+                result = ATFNeedToOpen(sender);
             }
             else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-            {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickNeedToOpenAction(sender);
+            {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickNeedToOpenAction(sender);
             }
-            else { newState = sender.ActiveAgent.Tick(sender);
+            else { result = sender.ActiveAgent.Tick(sender);
             }
             break; }
-        case (int)54: {/*CollectWorldDecorAction*/
+        case 54: {/*CollectWorldDecorAction*/
             if(init) {
                 if(AIFCollectWorldDecor != null) {
-                    newState = AIFCollectWorldDecor(sender);
+                    result = AIFCollectWorldDecor(sender);
                 }
                 else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-                {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitCollectWorldDecorAction(sender);
+                {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitCollectWorldDecorAction(sender);
                 }
-                if(newState == BehaveResult.Failure) { break; }
+                if(result == BehaveResult.Failure) { break; }
             }
 
             if(ATFCollectWorldDecor != null) {
-                newState = ATFCollectWorldDecor(sender);
+                result = ATFCollectWorldDecor(sender);
             }
             else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-            {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickCollectWorldDecorAction(sender);
+            {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickCollectWorldDecorAction(sender);
             }
-            else { newState = sender.ActiveAgent.Tick(sender);
+            else { result = sender.ActiveAgent.Tick(sender);
             }
             break; }
-        case (int)109: {/*ShouldCollectWorldDecorAction*/
+        case 109: {/*ShouldCollectWorldDecorAction*/
             if(init) {
                 if(AIFShouldCollectWorldDecor != null) {
-                    newState = AIFShouldCollectWorldDecor(sender);
+                    result = AIFShouldCollectWorldDecor(sender);
                 }
                 else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-                {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitShouldCollectWorldDecorAction(sender);
+                {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitShouldCollectWorldDecorAction(sender);
                 }
-                if(newState == BehaveResult.Failure) { break; }
+                if(result == BehaveResult.Failure) { break; }
             }
 
             if(ATFShouldCollectWorldDecor != null) {
-                newState = ATFShouldCollectWorldDecor(sender);
+                result = ATFShouldCollectWorldDecor(sender);
             }
             else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-            {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickShouldCollectWorldDecorAction(sender);
+            {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickShouldCollectWorldDecorAction(sender);
             }
-            else { newState = sender.ActiveAgent.Tick(sender);
+            else { result = sender.ActiveAgent.Tick(sender);
             }
             break; }
-        case (int)110: {/*ShouldRandomlyCollectWorldDecorAction*/
+        case 110: {/*ShouldRandomlyCollectWorldDecorAction*/
             if(init) {
                 if(AIFShouldRandomlyCollectWorldDecor != null) {
-                    newState = AIFShouldRandomlyCollectWorldDecor(sender);
+                    result = AIFShouldRandomlyCollectWorldDecor(sender);
                 }
                 else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-                {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitShouldRandomlyCollectWorldDecorAction(sender);
+                {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitShouldRandomlyCollectWorldDecorAction(sender);
                 }
-                if(newState == BehaveResult.Failure) { break; }
+                if(result == BehaveResult.Failure) { break; }
             }
 
             if(ATFShouldRandomlyCollectWorldDecor != null) {
-                newState = ATFShouldRandomlyCollectWorldDecor(sender);
+                result = ATFShouldRandomlyCollectWorldDecor(sender);
             }
             else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-            {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickShouldRandomlyCollectWorldDecorAction(sender);
+            {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickShouldRandomlyCollectWorldDecorAction(sender);
             }
-            else { newState = sender.ActiveAgent.Tick(sender);
+            else { result = sender.ActiveAgent.Tick(sender);
             }
             break; }
-        case (int)83: {/*OpenAction*/
+        case 83: {/*OpenAction*/
             if(init) {
                 if(AIFOpen != null) {
-                    newState = AIFOpen(sender);
+                    result = AIFOpen(sender);
                 }
                 else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-                {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitOpenAction(sender);
+                {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitOpenAction(sender);
                 }
-                if(newState == BehaveResult.Failure) { break; }
+                if(result == BehaveResult.Failure) { break; }
             }
 
             if(ATFOpen != null) {
-                newState = ATFOpen(sender);
+                result = ATFOpen(sender);
             }
             else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-            {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickOpenAction(sender);
+            {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickOpenAction(sender);
             }
-            else { newState = sender.ActiveAgent.Tick(sender);
+            else { result = sender.ActiveAgent.Tick(sender);
             }
             break; }
-        case (int)38: {/*CalculateTimeToSpeedupAction*/
+        case 38: {/*CalculateTimeToSpeedupAction*/
             if(init) {
                 if(AIFCalculateTimeToSpeedup != null) {
-                    newState = AIFCalculateTimeToSpeedup(sender);
+                    result = AIFCalculateTimeToSpeedup(sender);
                 }
                 else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-                {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitCalculateTimeToSpeedupAction(sender);
+                {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitCalculateTimeToSpeedupAction(sender);
                 }
-                if(newState == BehaveResult.Failure) { break; }
+                if(result == BehaveResult.Failure) { break; }
             }
 
             if(ATFCalculateTimeToSpeedup != null) {
-                newState = ATFCalculateTimeToSpeedup(sender);
+                result = ATFCalculateTimeToSpeedup(sender);
             }
             else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-            {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickCalculateTimeToSpeedupAction(sender);
+            {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickCalculateTimeToSpeedupAction(sender);
             }
-            else { newState = sender.ActiveAgent.Tick(sender);
+            else { result = sender.ActiveAgent.Tick(sender);
             }
             break; }
-        case (int)71: {/*HarvestAction*/
+        case 71: {/*HarvestAction*/
             if(init) {
                 if(AIFHarvest != null) {
-                    newState = AIFHarvest(sender);
+                    result = AIFHarvest(sender);
                 }
                 else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-                {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitHarvestAction(sender);
+                {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitHarvestAction(sender);
                 }
-                if(newState == BehaveResult.Failure) { break; }
+                if(result == BehaveResult.Failure) { break; }
             }
 
             if(ATFHarvest != null) {
-                newState = ATFHarvest(sender);
+                result = ATFHarvest(sender);
             }
             else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-            {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickHarvestAction(sender);
+            {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickHarvestAction(sender);
             }
-            else { newState = sender.ActiveAgent.Tick(sender);
+            else { result = sender.ActiveAgent.Tick(sender);
             }
             break; }
-        case (int)46: {/*CanStoreWorldTradeItemAction*/
+        case 46: {/*CanStoreWorldTradeItemAction*/
             if(init) {
                 if(AIFCanStoreWorldTradeItem != null) {
-                    newState = AIFCanStoreWorldTradeItem(sender);
+                    result = AIFCanStoreWorldTradeItem(sender);
                 }
                 else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-                {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitCanStoreWorldTradeItemAction(sender);
+                {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitCanStoreWorldTradeItemAction(sender);
                 }
-                if(newState == BehaveResult.Failure) { break; }
+                if(result == BehaveResult.Failure) { break; }
             }
 
             if(ATFCanStoreWorldTradeItem != null) {
-                newState = ATFCanStoreWorldTradeItem(sender);
+                result = ATFCanStoreWorldTradeItem(sender);
             }
             else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-            {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickCanStoreWorldTradeItemAction(sender);
+            {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickCanStoreWorldTradeItemAction(sender);
             }
-            else { newState = sender.ActiveAgent.Tick(sender);
+            else { result = sender.ActiveAgent.Tick(sender);
             }
             break; }
-        case (int)108: {/*SellUnneededAction*/
+        case 108: {/*SellUnneededAction*/
             if(init) {
                 if(AIFSellUnneeded != null) {
-                    newState = AIFSellUnneeded(sender);
+                    result = AIFSellUnneeded(sender);
                 }
                 else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-                {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitSellUnneededAction(sender);
+                {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitSellUnneededAction(sender);
                 }
-                if(newState == BehaveResult.Failure) { break; }
+                if(result == BehaveResult.Failure) { break; }
             }
 
             if(ATFSellUnneeded != null) {
-                newState = ATFSellUnneeded(sender);
+                result = ATFSellUnneeded(sender);
             }
             else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-            {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickSellUnneededAction(sender);
+            {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickSellUnneededAction(sender);
             }
-            else { newState = sender.ActiveAgent.Tick(sender);
+            else { result = sender.ActiveAgent.Tick(sender);
             }
             break; }
-        case (int)105: {/*SelectVTCollectContractAction*/
+        case 105: {/*SelectVTCollectContractAction*/
             if(init) {
                 if(AIFSelectVTCollectContract != null) {
-                    newState = AIFSelectVTCollectContract(sender);
+                    result = AIFSelectVTCollectContract(sender);
                 }
                 else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-                {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitSelectVTCollectContractAction(sender);
+                {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitSelectVTCollectContractAction(sender);
                 }
-                if(newState == BehaveResult.Failure) { break; }
+                if(result == BehaveResult.Failure) { break; }
             }
 
             if(ATFSelectVTCollectContract != null) {
-                newState = ATFSelectVTCollectContract(sender);
+                result = ATFSelectVTCollectContract(sender);
             }
             else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-            {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickSelectVTCollectContractAction(sender);
+            {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickSelectVTCollectContractAction(sender);
             }
-            else { newState = sender.ActiveAgent.Tick(sender);
+            else { result = sender.ActiveAgent.Tick(sender);
             }
             break; }
-        case (int)106: {/*SelectVTStartContractAction*/
+        case 106: {/*SelectVTStartContractAction*/
             if(init) {
                 if(AIFSelectVTStartContract != null) {
-                    newState = AIFSelectVTStartContract(sender);
+                    result = AIFSelectVTStartContract(sender);
                 }
                 else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-                {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitSelectVTStartContractAction(sender);
+                {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitSelectVTStartContractAction(sender);
                 }
-                if(newState == BehaveResult.Failure) { break; }
+                if(result == BehaveResult.Failure) { break; }
             }
 
             if(ATFSelectVTStartContract != null) {
-                newState = ATFSelectVTStartContract(sender);
+                result = ATFSelectVTStartContract(sender);
             }
             else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-            {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickSelectVTStartContractAction(sender);
+            {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickSelectVTStartContractAction(sender);
             }
-            else { newState = sender.ActiveAgent.Tick(sender);
+            else { result = sender.ActiveAgent.Tick(sender);
             }
             break; }
-        case (int)115: {/*TestStartContractAction*/
+        case 115: {/*TestStartContractAction*/
             if(init) {
                 if(AIFTestStartContract != null) {
-                    newState = AIFTestStartContract(sender);
+                    result = AIFTestStartContract(sender);
                 }
                 else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-                {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitTestStartContractAction(sender);
+                {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitTestStartContractAction(sender);
                 }
-                if(newState == BehaveResult.Failure) { break; }
+                if(result == BehaveResult.Failure) { break; }
             }
 
             if(ATFTestStartContract != null) {
-                newState = ATFTestStartContract(sender);
+                result = ATFTestStartContract(sender);
             }
             else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-            {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickTestStartContractAction(sender);
+            {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickTestStartContractAction(sender);
             }
-            else { newState = sender.ActiveAgent.Tick(sender);
+            else { result = sender.ActiveAgent.Tick(sender);
             }
             break; }
-        case (int)65: {/*FeedPetAction*/
+        case 65: {/*FeedPetAction*/
             if(init) {
                 if(AIFFeedPet != null) {
-                    newState = AIFFeedPet(sender);
+                    result = AIFFeedPet(sender);
                 }
                 else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-                {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitFeedPetAction(sender);
+                {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitFeedPetAction(sender);
                 }
-                if(newState == BehaveResult.Failure) { break; }
+                if(result == BehaveResult.Failure) { break; }
             }
 
             if(ATFFeedPet != null) {
-                newState = ATFFeedPet(sender);
+                result = ATFFeedPet(sender);
             }
             else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-            {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickFeedPetAction(sender);
+            {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickFeedPetAction(sender);
             }
-            else { newState = sender.ActiveAgent.Tick(sender);
+            else { result = sender.ActiveAgent.Tick(sender);
             }
             break; }
-        case (int)53: {/*CollectRandomWorldDecorAction*/
+        case 53: {/*CollectRandomWorldDecorAction*/
             if(init) {
                 if(AIFCollectRandomWorldDecor != null) {
-                    newState = AIFCollectRandomWorldDecor(sender);
+                    result = AIFCollectRandomWorldDecor(sender);
                 }
                 else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-                {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitCollectRandomWorldDecorAction(sender);
+                {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitCollectRandomWorldDecorAction(sender);
                 }
-                if(newState == BehaveResult.Failure) { break; }
+                if(result == BehaveResult.Failure) { break; }
             }
 
             if(ATFCollectRandomWorldDecor != null) {
-                newState = ATFCollectRandomWorldDecor(sender);
+                result = ATFCollectRandomWorldDecor(sender);
             }
             else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-            {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickCollectRandomWorldDecorAction(sender);
+            {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickCollectRandomWorldDecorAction(sender);
             }
-            else { newState = sender.ActiveAgent.Tick(sender);
+            else { result = sender.ActiveAgent.Tick(sender);
             }
             break; }
-        case (int)39: {/*CanBuildAction*/
+        case 39: {/*CanBuildAction*/
             if(init) {
                 if(AIFCanBuild != null) {
-                    newState = AIFCanBuild(sender);
+                    result = AIFCanBuild(sender);
                 }
                 else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-                {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitCanBuildAction(sender);
+                {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitCanBuildAction(sender);
                 }
-                if(newState == BehaveResult.Failure) { break; }
+                if(result == BehaveResult.Failure) { break; }
             }
 
             if(ATFCanBuild != null) {
-                newState = ATFCanBuild(sender);
+                result = ATFCanBuild(sender);
             }
             else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-            {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickCanBuildAction(sender);
+            {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickCanBuildAction(sender);
             }
-            else { newState = sender.ActiveAgent.Tick(sender);
+            else { result = sender.ActiveAgent.Tick(sender);
             }
             break; }
-        case (int)75: {/*HasWorldDecorAction*/
+        case 75: {/*HasWorldDecorAction*/
             if(init) {
                 if(AIFHasWorldDecor != null) {
-                    newState = AIFHasWorldDecor(sender);
+                    result = AIFHasWorldDecor(sender);
                 }
                 else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-                {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitHasWorldDecorAction(sender);
+                {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitHasWorldDecorAction(sender);
                 }
-                if(newState == BehaveResult.Failure) { break; }
+                if(result == BehaveResult.Failure) { break; }
             }
 
             if(ATFHasWorldDecor != null) {
-                newState = ATFHasWorldDecor(sender);
+                result = ATFHasWorldDecor(sender);
             }
             else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-            {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickHasWorldDecorAction(sender);
+            {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickHasWorldDecorAction(sender);
             }
-            else { newState = sender.ActiveAgent.Tick(sender);
+            else { result = sender.ActiveAgent.Tick(sender);
             }
             break; }
-        case (int)112: {/*SpeedupAction*/
+        case 112: {/*SpeedupAction*/
             if(init) {
                 if(AIFSpeedup != null) {
-                    newState = AIFSpeedup(sender);
+                    result = AIFSpeedup(sender);
                 }
                 else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-                {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitSpeedupAction(sender);
+                {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitSpeedupAction(sender);
                 }
-                if(newState == BehaveResult.Failure) { break; }
+                if(result == BehaveResult.Failure) { break; }
             }
 
             if(ATFSpeedup != null) {
-                newState = ATFSpeedup(sender);
+                result = ATFSpeedup(sender);
             }
             else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-            {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickSpeedupAction(sender);
+            {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickSpeedupAction(sender);
             }
-            else { newState = sender.ActiveAgent.Tick(sender);
+            else { result = sender.ActiveAgent.Tick(sender);
             }
             break; }
-        case (int)45: {/*CanStoreItemAction*/
+        case 45: {/*CanStoreItemAction*/
             if(init) {
                 if(AIFCanStoreItem != null) {
-                    newState = AIFCanStoreItem(sender);
+                    result = AIFCanStoreItem(sender);
                 }
                 else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-                {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitCanStoreItemAction(sender);
+                {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitCanStoreItemAction(sender);
                 }
-                if(newState == BehaveResult.Failure) { break; }
+                if(result == BehaveResult.Failure) { break; }
             }
 
             if(ATFCanStoreItem != null) {
-                newState = ATFCanStoreItem(sender);
+                result = ATFCanStoreItem(sender);
             }
             else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-            {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickCanStoreItemAction(sender);
+            {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickCanStoreItemAction(sender);
             }
-            else { newState = sender.ActiveAgent.Tick(sender);
+            else { result = sender.ActiveAgent.Tick(sender);
             }
             break; }
-        case (int)34: {/*BuildAction*/
+        case 34: {/*BuildAction*/
             if(init) {
                 if(AIFBuild != null) {
-                    newState = AIFBuild(sender);
+                    result = AIFBuild(sender);
                 }
                 else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-                {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitBuildAction(sender);
+                {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitBuildAction(sender);
                 }
-                if(newState == BehaveResult.Failure) { break; }
+                if(result == BehaveResult.Failure) { break; }
             }
 
             if(ATFBuild != null) {
-                newState = ATFBuild(sender);
+                result = ATFBuild(sender);
             }
             else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-            {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickBuildAction(sender);
+            {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickBuildAction(sender);
             }
-            else { newState = sender.ActiveAgent.Tick(sender);
+            else { result = sender.ActiveAgent.Tick(sender);
             }
             break; }
-        case (int)74: {/*HasSellActionsAction*/
+        case 74: {/*HasSellActionsAction*/
             if(init) {
                 if(AIFHasSellActions != null) {
-                    newState = AIFHasSellActions(sender);
+                    result = AIFHasSellActions(sender);
                 }
                 else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-                {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitHasSellActionsAction(sender);
+                {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitHasSellActionsAction(sender);
                 }
-                if(newState == BehaveResult.Failure) { break; }
+                if(result == BehaveResult.Failure) { break; }
             }
 
             if(ATFHasSellActions != null) {
-                newState = ATFHasSellActions(sender);
+                result = ATFHasSellActions(sender);
             }
             else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-            {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickHasSellActionsAction(sender);
+            {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickHasSellActionsAction(sender);
             }
-            else { newState = sender.ActiveAgent.Tick(sender);
+            else { result = sender.ActiveAgent.Tick(sender);
             }
             break; }
-        case (int)86: {/*PickWorldDecorAction*/
+        case 86: {/*PickWorldDecorAction*/
             if(init) {
                 if(AIFPickWorldDecor != null) {
-                    newState = AIFPickWorldDecor(sender);
+                    result = AIFPickWorldDecor(sender);
                 }
                 else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-                {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitPickWorldDecorAction(sender);
+                {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitPickWorldDecorAction(sender);
                 }
-                if(newState == BehaveResult.Failure) { break; }
+                if(result == BehaveResult.Failure) { break; }
             }
 
             if(ATFPickWorldDecor != null) {
-                newState = ATFPickWorldDecor(sender);
+                result = ATFPickWorldDecor(sender);
             }
             else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-            {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickPickWorldDecorAction(sender);
+            {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickPickWorldDecorAction(sender);
             }
-            else { newState = sender.ActiveAgent.Tick(sender);
+            else { result = sender.ActiveAgent.Tick(sender);
             }
             break; }
-        case (int)87: {/*PlantAction*/
+        case 87: {/*PlantAction*/
             if(init) {
                 if(AIFPlant != null) {
-                    newState = AIFPlant(sender);
+                    result = AIFPlant(sender);
                 }
                 else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-                {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitPlantAction(sender);
+                {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitPlantAction(sender);
                 }
-                if(newState == BehaveResult.Failure) { break; }
+                if(result == BehaveResult.Failure) { break; }
             }
 
             if(ATFPlant != null) {
-                newState = ATFPlant(sender);
+                result = ATFPlant(sender);
             }
             else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-            {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickPlantAction(sender);
+            {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickPlantAction(sender);
             }
-            else { newState = sender.ActiveAgent.Tick(sender);
+            else { result = sender.ActiveAgent.Tick(sender);
             }
             break; }
-        case (int)103: {/*SelectPetAction*/
+        case 103: {/*SelectPetAction*/
             if(init) {
                 if(AIFSelectPet != null) {
-                    newState = AIFSelectPet(sender);
+                    result = AIFSelectPet(sender);
                 }
                 else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-                {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitSelectPetAction(sender);
+                {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitSelectPetAction(sender);
                 }
-                if(newState == BehaveResult.Failure) { break; }
+                if(result == BehaveResult.Failure) { break; }
             }
 
             if(ATFSelectPet != null) {
-                newState = ATFSelectPet(sender);
+                result = ATFSelectPet(sender);
             }
             else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-            {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickSelectPetAction(sender);
+            {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickSelectPetAction(sender);
             }
-            else { newState = sender.ActiveAgent.Tick(sender);
+            else { result = sender.ActiveAgent.Tick(sender);
             }
             break; }
-        case (int)107: {/*SelectWorldTradeAction*/
+        case 107: {/*SelectWorldTradeAction*/
             if(init) {
                 if(AIFSelectWorldTrade != null) {
-                    newState = AIFSelectWorldTrade(sender);
+                    result = AIFSelectWorldTrade(sender);
                 }
                 else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-                {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitSelectWorldTradeAction(sender);
+                {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitSelectWorldTradeAction(sender);
                 }
-                if(newState == BehaveResult.Failure) { break; }
+                if(result == BehaveResult.Failure) { break; }
             }
 
             if(ATFSelectWorldTrade != null) {
-                newState = ATFSelectWorldTrade(sender);
+                result = ATFSelectWorldTrade(sender);
             }
             else if(sender.ActiveAgent is BAAutomation_BLAutomation)
-            {newState = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickSelectWorldTradeAction(sender);
+            {result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickSelectWorldTradeAction(sender);
             }
-            else { newState = sender.ActiveAgent.Tick(sender);
+            else { result = sender.ActiveAgent.Tick(sender);
             }
             break; }
         default: {
             // An unknown id is logged and counts as Failure, so the parent moves on as if the
             // action had failed.
-            Behave.Runtime.Resources.LogError("Tree evaluation error: Invalid ID: " + id); newState = BehaveResult.Failure;
+            Behave.Runtime.Resources.LogError("Tree evaluation error: Invalid ID: " + id); result = BehaveResult.Failure;
             break;
         }
             }
         // The active-call fields go back to the values the constructor sets, so nothing from this
         // call is left behind for the next one.
-        ActiveID = (int)120;
+        ActiveID = 120;
         ActiveStringParameter = String.Empty;
         ActiveFloatParameter = 0.0f;
-        return newState;
+        return result;
     }
 
     /// <summary>
@@ -965,7 +965,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
         ActiveStringParameter = stringParameter;
         ActiveFloatParameter = floatParameter;
         switch(id) {
-        case (int)101: {/*SelectBuildingAction*/
+        case 101: {/*SelectBuildingAction*/
             if(ARFSelectBuilding != null) {
                 ARFSelectBuilding(sender);
             }
@@ -975,7 +975,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             else { sender.ActiveAgent.Reset(sender);
             }
             break; }
-        case (int)36: {/*BuyInCommunityFaleAction*/
+        case 36: {/*BuyInCommunityFaleAction*/
             if(ARFBuyInCommunityFale != null) {
                 ARFBuyInCommunityFale(sender);
             }
@@ -985,7 +985,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             else { sender.ActiveAgent.Reset(sender);
             }
             break; }
-        case (int)73: {/*HasActionsAction*/
+        case 73: {/*HasActionsAction*/
             if(ARFHasActions != null) {
                 ARFHasActions(sender);
             }
@@ -995,7 +995,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             else { sender.ActiveAgent.Reset(sender);
             }
             break; }
-        case (int)80: {/*NeedsToBuildAction*/
+        case 80: {/*NeedsToBuildAction*/
             if(ARFNeedsToBuild != null) {
                 ARFNeedsToBuild(sender);
             }
@@ -1005,7 +1005,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             else { sender.ActiveAgent.Reset(sender);
             }
             break; }
-        case (int)119: {/*WorldTradeAction*/
+        case 119: {/*WorldTradeAction*/
             if(ARFWorldTrade != null) {
                 ARFWorldTrade(sender);
             }
@@ -1015,7 +1015,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             else { sender.ActiveAgent.Reset(sender);
             }
             break; }
-        case (int)104: {/*SelectToOpenAction*/
+        case 104: {/*SelectToOpenAction*/
             if(ARFSelectToOpen != null) {
                 ARFSelectToOpen(sender);
             }
@@ -1025,7 +1025,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             else { sender.ActiveAgent.Reset(sender);
             }
             break; }
-        case (int)81: {/*NeedToOpenAction*/
+        case 81: {/*NeedToOpenAction*/
             if(ARFNeedToOpen != null) {
                 ARFNeedToOpen(sender);
             }
@@ -1035,7 +1035,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             else { sender.ActiveAgent.Reset(sender);
             }
             break; }
-        case (int)54: {/*CollectWorldDecorAction*/
+        case 54: {/*CollectWorldDecorAction*/
             if(ARFCollectWorldDecor != null) {
                 ARFCollectWorldDecor(sender);
             }
@@ -1045,7 +1045,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             else { sender.ActiveAgent.Reset(sender);
             }
             break; }
-        case (int)109: {/*ShouldCollectWorldDecorAction*/
+        case 109: {/*ShouldCollectWorldDecorAction*/
             if(ARFShouldCollectWorldDecor != null) {
                 ARFShouldCollectWorldDecor(sender);
             }
@@ -1055,7 +1055,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             else { sender.ActiveAgent.Reset(sender);
             }
             break; }
-        case (int)110: {/*ShouldRandomlyCollectWorldDecorAction*/
+        case 110: {/*ShouldRandomlyCollectWorldDecorAction*/
             if(ARFShouldRandomlyCollectWorldDecor != null) {
                 ARFShouldRandomlyCollectWorldDecor(sender);
             }
@@ -1065,7 +1065,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             else { sender.ActiveAgent.Reset(sender);
             }
             break; }
-        case (int)83: {/*OpenAction*/
+        case 83: {/*OpenAction*/
             if(ARFOpen != null) {
                 ARFOpen(sender);
             }
@@ -1075,7 +1075,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             else { sender.ActiveAgent.Reset(sender);
             }
             break; }
-        case (int)38: {/*CalculateTimeToSpeedupAction*/
+        case 38: {/*CalculateTimeToSpeedupAction*/
             if(ARFCalculateTimeToSpeedup != null) {
                 ARFCalculateTimeToSpeedup(sender);
             }
@@ -1085,7 +1085,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             else { sender.ActiveAgent.Reset(sender);
             }
             break; }
-        case (int)71: {/*HarvestAction*/
+        case 71: {/*HarvestAction*/
             if(ARFHarvest != null) {
                 ARFHarvest(sender);
             }
@@ -1095,7 +1095,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             else { sender.ActiveAgent.Reset(sender);
             }
             break; }
-        case (int)46: {/*CanStoreWorldTradeItemAction*/
+        case 46: {/*CanStoreWorldTradeItemAction*/
             if(ARFCanStoreWorldTradeItem != null) {
                 ARFCanStoreWorldTradeItem(sender);
             }
@@ -1105,7 +1105,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             else { sender.ActiveAgent.Reset(sender);
             }
             break; }
-        case (int)108: {/*SellUnneededAction*/
+        case 108: {/*SellUnneededAction*/
             if(ARFSellUnneeded != null) {
                 ARFSellUnneeded(sender);
             }
@@ -1115,7 +1115,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             else { sender.ActiveAgent.Reset(sender);
             }
             break; }
-        case (int)105: {/*SelectVTCollectContractAction*/
+        case 105: {/*SelectVTCollectContractAction*/
             if(ARFSelectVTCollectContract != null) {
                 ARFSelectVTCollectContract(sender);
             }
@@ -1125,7 +1125,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             else { sender.ActiveAgent.Reset(sender);
             }
             break; }
-        case (int)106: {/*SelectVTStartContractAction*/
+        case 106: {/*SelectVTStartContractAction*/
             if(ARFSelectVTStartContract != null) {
                 ARFSelectVTStartContract(sender);
             }
@@ -1135,7 +1135,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             else { sender.ActiveAgent.Reset(sender);
             }
             break; }
-        case (int)115: {/*TestStartContractAction*/
+        case 115: {/*TestStartContractAction*/
             if(ARFTestStartContract != null) {
                 ARFTestStartContract(sender);
             }
@@ -1145,7 +1145,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             else { sender.ActiveAgent.Reset(sender);
             }
             break; }
-        case (int)65: {/*FeedPetAction*/
+        case 65: {/*FeedPetAction*/
             if(ARFFeedPet != null) {
                 ARFFeedPet(sender);
             }
@@ -1155,7 +1155,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             else { sender.ActiveAgent.Reset(sender);
             }
             break; }
-        case (int)53: {/*CollectRandomWorldDecorAction*/
+        case 53: {/*CollectRandomWorldDecorAction*/
             if(ARFCollectRandomWorldDecor != null) {
                 ARFCollectRandomWorldDecor(sender);
             }
@@ -1165,7 +1165,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             else { sender.ActiveAgent.Reset(sender);
             }
             break; }
-        case (int)39: {/*CanBuildAction*/
+        case 39: {/*CanBuildAction*/
             if(ARFCanBuild != null) {
                 ARFCanBuild(sender);
             }
@@ -1175,7 +1175,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             else { sender.ActiveAgent.Reset(sender);
             }
             break; }
-        case (int)75: {/*HasWorldDecorAction*/
+        case 75: {/*HasWorldDecorAction*/
             if(ARFHasWorldDecor != null) {
                 ARFHasWorldDecor(sender);
             }
@@ -1185,7 +1185,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             else { sender.ActiveAgent.Reset(sender);
             }
             break; }
-        case (int)112: {/*SpeedupAction*/
+        case 112: {/*SpeedupAction*/
             if(ARFSpeedup != null) {
                 ARFSpeedup(sender);
             }
@@ -1195,7 +1195,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             else { sender.ActiveAgent.Reset(sender);
             }
             break; }
-        case (int)45: {/*CanStoreItemAction*/
+        case 45: {/*CanStoreItemAction*/
             if(ARFCanStoreItem != null) {
                 ARFCanStoreItem(sender);
             }
@@ -1205,7 +1205,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             else { sender.ActiveAgent.Reset(sender);
             }
             break; }
-        case (int)34: {/*BuildAction*/
+        case 34: {/*BuildAction*/
             if(ARFBuild != null) {
                 ARFBuild(sender);
             }
@@ -1215,7 +1215,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             else { sender.ActiveAgent.Reset(sender);
             }
             break; }
-        case (int)74: {/*HasSellActionsAction*/
+        case 74: {/*HasSellActionsAction*/
             if(ARFHasSellActions != null) {
                 ARFHasSellActions(sender);
             }
@@ -1225,7 +1225,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             else { sender.ActiveAgent.Reset(sender);
             }
             break; }
-        case (int)86: {/*PickWorldDecorAction*/
+        case 86: {/*PickWorldDecorAction*/
             if(ARFPickWorldDecor != null) {
                 ARFPickWorldDecor(sender);
             }
@@ -1235,7 +1235,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             else { sender.ActiveAgent.Reset(sender);
             }
             break; }
-        case (int)87: {/*PlantAction*/
+        case 87: {/*PlantAction*/
             if(ARFPlant != null) {
                 ARFPlant(sender);
             }
@@ -1245,7 +1245,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             else { sender.ActiveAgent.Reset(sender);
             }
             break; }
-        case (int)103: {/*SelectPetAction*/
+        case 103: {/*SelectPetAction*/
             if(ARFSelectPet != null) {
                 ARFSelectPet(sender);
             }
@@ -1255,7 +1255,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             else { sender.ActiveAgent.Reset(sender);
             }
             break; }
-        case (int)107: {/*SelectWorldTradeAction*/
+        case 107: {/*SelectWorldTradeAction*/
             if(ARFSelectWorldTrade != null) {
                 ARFSelectWorldTrade(sender);
             }
@@ -1271,7 +1271,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
         }
         }
         // Same restoring step as at the end of TickAgent.
-        ActiveID = (int)120;
+        ActiveID = 120;
         ActiveStringParameter = String.Empty;
         ActiveFloatParameter = 0.0f;
     }
@@ -1282,123 +1282,123 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
     public override bool SetInitForward(int id, Behave.Runtime.TickForward forward) {
         // A forward set here takes priority over the typed agent's init method for that id.
         switch(id) {
-            case (int)34: {
+            case 34: {
                 AIFBuild = forward;
                 break;
             }
-            case (int)36: {
+            case 36: {
                 AIFBuyInCommunityFale = forward;
                 break;
             }
-            case (int)38: {
+            case 38: {
                 AIFCalculateTimeToSpeedup = forward;
                 break;
             }
-            case (int)39: {
+            case 39: {
                 AIFCanBuild = forward;
                 break;
             }
-            case (int)45: {
+            case 45: {
                 AIFCanStoreItem = forward;
                 break;
             }
-            case (int)46: {
+            case 46: {
                 AIFCanStoreWorldTradeItem = forward;
                 break;
             }
-            case (int)53: {
+            case 53: {
                 AIFCollectRandomWorldDecor = forward;
                 break;
             }
-            case (int)54: {
+            case 54: {
                 AIFCollectWorldDecor = forward;
                 break;
             }
-            case (int)65: {
+            case 65: {
                 AIFFeedPet = forward;
                 break;
             }
-            case (int)71: {
+            case 71: {
                 AIFHarvest = forward;
                 break;
             }
-            case (int)73: {
+            case 73: {
                 AIFHasActions = forward;
                 break;
             }
-            case (int)74: {
+            case 74: {
                 AIFHasSellActions = forward;
                 break;
             }
-            case (int)75: {
+            case 75: {
                 AIFHasWorldDecor = forward;
                 break;
             }
-            case (int)80: {
+            case 80: {
                 AIFNeedsToBuild = forward;
                 break;
             }
-            case (int)81: {
+            case 81: {
                 AIFNeedToOpen = forward;
                 break;
             }
-            case (int)83: {
+            case 83: {
                 AIFOpen = forward;
                 break;
             }
-            case (int)86: {
+            case 86: {
                 AIFPickWorldDecor = forward;
                 break;
             }
-            case (int)87: {
+            case 87: {
                 AIFPlant = forward;
                 break;
             }
-            case (int)101: {
+            case 101: {
                 AIFSelectBuilding = forward;
                 break;
             }
-            case (int)103: {
+            case 103: {
                 AIFSelectPet = forward;
                 break;
             }
-            case (int)104: {
+            case 104: {
                 AIFSelectToOpen = forward;
                 break;
             }
-            case (int)105: {
+            case 105: {
                 AIFSelectVTCollectContract = forward;
                 break;
             }
-            case (int)106: {
+            case 106: {
                 AIFSelectVTStartContract = forward;
                 break;
             }
-            case (int)107: {
+            case 107: {
                 AIFSelectWorldTrade = forward;
                 break;
             }
-            case (int)108: {
+            case 108: {
                 AIFSellUnneeded = forward;
                 break;
             }
-            case (int)109: {
+            case 109: {
                 AIFShouldCollectWorldDecor = forward;
                 break;
             }
-            case (int)110: {
+            case 110: {
                 AIFShouldRandomlyCollectWorldDecor = forward;
                 break;
             }
-            case (int)112: {
+            case 112: {
                 AIFSpeedup = forward;
                 break;
             }
-            case (int)115: {
+            case 115: {
                 AIFTestStartContract = forward;
                 break;
             }
-            case (int)119: {
+            case 119: {
                 AIFWorldTrade = forward;
                 break;
             }
@@ -1416,123 +1416,123 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
     public override bool SetTickForward(int id, Behave.Runtime.TickForward forward) {
         // A forward set here replaces the agent's tick method for that id.
         switch(id) {
-            case (int)34: {
+            case 34: {
                 ATFBuild = forward;
                 break;
             }
-            case (int)36: {
+            case 36: {
                 ATFBuyInCommunityFale = forward;
                 break;
             }
-            case (int)38: {
+            case 38: {
                 ATFCalculateTimeToSpeedup = forward;
                 break;
             }
-            case (int)39: {
+            case 39: {
                 ATFCanBuild = forward;
                 break;
             }
-            case (int)45: {
+            case 45: {
                 ATFCanStoreItem = forward;
                 break;
             }
-            case (int)46: {
+            case 46: {
                 ATFCanStoreWorldTradeItem = forward;
                 break;
             }
-            case (int)53: {
+            case 53: {
                 ATFCollectRandomWorldDecor = forward;
                 break;
             }
-            case (int)54: {
+            case 54: {
                 ATFCollectWorldDecor = forward;
                 break;
             }
-            case (int)65: {
+            case 65: {
                 ATFFeedPet = forward;
                 break;
             }
-            case (int)71: {
+            case 71: {
                 ATFHarvest = forward;
                 break;
             }
-            case (int)73: {
+            case 73: {
                 ATFHasActions = forward;
                 break;
             }
-            case (int)74: {
+            case 74: {
                 ATFHasSellActions = forward;
                 break;
             }
-            case (int)75: {
+            case 75: {
                 ATFHasWorldDecor = forward;
                 break;
             }
-            case (int)80: {
+            case 80: {
                 ATFNeedsToBuild = forward;
                 break;
             }
-            case (int)81: {
+            case 81: {
                 ATFNeedToOpen = forward;
                 break;
             }
-            case (int)83: {
+            case 83: {
                 ATFOpen = forward;
                 break;
             }
-            case (int)86: {
+            case 86: {
                 ATFPickWorldDecor = forward;
                 break;
             }
-            case (int)87: {
+            case 87: {
                 ATFPlant = forward;
                 break;
             }
-            case (int)101: {
+            case 101: {
                 ATFSelectBuilding = forward;
                 break;
             }
-            case (int)103: {
+            case 103: {
                 ATFSelectPet = forward;
                 break;
             }
-            case (int)104: {
+            case 104: {
                 ATFSelectToOpen = forward;
                 break;
             }
-            case (int)105: {
+            case 105: {
                 ATFSelectVTCollectContract = forward;
                 break;
             }
-            case (int)106: {
+            case 106: {
                 ATFSelectVTStartContract = forward;
                 break;
             }
-            case (int)107: {
+            case 107: {
                 ATFSelectWorldTrade = forward;
                 break;
             }
-            case (int)108: {
+            case 108: {
                 ATFSellUnneeded = forward;
                 break;
             }
-            case (int)109: {
+            case 109: {
                 ATFShouldCollectWorldDecor = forward;
                 break;
             }
-            case (int)110: {
+            case 110: {
                 ATFShouldRandomlyCollectWorldDecor = forward;
                 break;
             }
-            case (int)112: {
+            case 112: {
                 ATFSpeedup = forward;
                 break;
             }
-            case (int)115: {
+            case 115: {
                 ATFTestStartContract = forward;
                 break;
             }
-            case (int)119: {
+            case 119: {
                 ATFWorldTrade = forward;
                 break;
             }
@@ -1549,123 +1549,123 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
     public override bool SetResetForward(int id, Behave.Runtime.ResetForward forward) {
         // A forward set here replaces the agent's reset method for that id.
         switch(id) {
-            case (int)34: {
+            case 34: {
                 ARFBuild = forward;
                 break;
             }
-            case (int)36: {
+            case 36: {
                 ARFBuyInCommunityFale = forward;
                 break;
             }
-            case (int)38: {
+            case 38: {
                 ARFCalculateTimeToSpeedup = forward;
                 break;
             }
-            case (int)39: {
+            case 39: {
                 ARFCanBuild = forward;
                 break;
             }
-            case (int)45: {
+            case 45: {
                 ARFCanStoreItem = forward;
                 break;
             }
-            case (int)46: {
+            case 46: {
                 ARFCanStoreWorldTradeItem = forward;
                 break;
             }
-            case (int)53: {
+            case 53: {
                 ARFCollectRandomWorldDecor = forward;
                 break;
             }
-            case (int)54: {
+            case 54: {
                 ARFCollectWorldDecor = forward;
                 break;
             }
-            case (int)65: {
+            case 65: {
                 ARFFeedPet = forward;
                 break;
             }
-            case (int)71: {
+            case 71: {
                 ARFHarvest = forward;
                 break;
             }
-            case (int)73: {
+            case 73: {
                 ARFHasActions = forward;
                 break;
             }
-            case (int)74: {
+            case 74: {
                 ARFHasSellActions = forward;
                 break;
             }
-            case (int)75: {
+            case 75: {
                 ARFHasWorldDecor = forward;
                 break;
             }
-            case (int)80: {
+            case 80: {
                 ARFNeedsToBuild = forward;
                 break;
             }
-            case (int)81: {
+            case 81: {
                 ARFNeedToOpen = forward;
                 break;
             }
-            case (int)83: {
+            case 83: {
                 ARFOpen = forward;
                 break;
             }
-            case (int)86: {
+            case 86: {
                 ARFPickWorldDecor = forward;
                 break;
             }
-            case (int)87: {
+            case 87: {
                 ARFPlant = forward;
                 break;
             }
-            case (int)101: {
+            case 101: {
                 ARFSelectBuilding = forward;
                 break;
             }
-            case (int)103: {
+            case 103: {
                 ARFSelectPet = forward;
                 break;
             }
-            case (int)104: {
+            case 104: {
                 ARFSelectToOpen = forward;
                 break;
             }
-            case (int)105: {
+            case 105: {
                 ARFSelectVTCollectContract = forward;
                 break;
             }
-            case (int)106: {
+            case 106: {
                 ARFSelectVTStartContract = forward;
                 break;
             }
-            case (int)107: {
+            case 107: {
                 ARFSelectWorldTrade = forward;
                 break;
             }
-            case (int)108: {
+            case 108: {
                 ARFSellUnneeded = forward;
                 break;
             }
-            case (int)109: {
+            case 109: {
                 ARFShouldCollectWorldDecor = forward;
                 break;
             }
-            case (int)110: {
+            case 110: {
                 ARFShouldRandomlyCollectWorldDecor = forward;
                 break;
             }
-            case (int)112: {
+            case 112: {
                 ARFSpeedup = forward;
                 break;
             }
-            case (int)115: {
+            case 115: {
                 ARFTestStartContract = forward;
                 break;
             }
-            case (int)119: {
+            case 119: {
                 ARFWorldTrade = forward;
                 break;
             }
@@ -1726,14 +1726,14 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
         // This marks the sequence as touched, so Reset0 clears it later.
         rst0 = true;
         SetActiveComponent(0);
-        BehaveResult newState;
+        BehaveResult result;
         switch(idx0) {
             /// <summary>
             /// Index 0
             /// [RCondition]
             /// </summary>
             case 0: {
-                newState = Tick1(sender);
+                result = Tick1(sender);
                 break;
             }
             /// <summary>
@@ -1741,7 +1741,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             /// [RSelector]
             /// </summary>
             case 1: {
-                newState = Tick2(sender);
+                result = Tick2(sender);
                 break;
             }
             // This default is reached only if idx0 is past the last child. It restarts the
@@ -1752,20 +1752,19 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             }
         }
 
-        switch(newState) {
+        switch(result) {
             case BehaveResult.Success: {
-                // The sequence has two children, so c reaching 2 means both have succeeded.
+                // The sequence has two children, so idx0 reaching 2 means both have succeeded.
                 idx0 += 1;
-                int c = idx0;
-                if(c >= 2) {
+                if(idx0 >= 2) {
                     Reset0(sender);
                     return BehaveResult.Success;
                 }
                 // Once the condition succeeds, the selector is ticked in the same call rather than
                 // on the next tick, so a true condition never costs a frame. The selector's own
-                // result then comes back directly, and its Success reaches the c >= 2 branch on
+                // result then comes back directly, and its Success reaches the idx0 >= 2 branch on
                 // the tick it happens.
-                if(c-1==0) { return Tick0(sender); }
+                if(idx0-1==0) { return Tick0(sender); }
                 return BehaveResult.Running;
             }
             case BehaveResult.Failure: {
@@ -1800,14 +1799,13 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
         SetActiveComponent(1);
         // This condition gates the whole tree. Its Failure makes Tick0 fail without trying any
         // option.
-        BehaveResult newState = sender.TickAgent((int)73, init1, sender, String.Empty, 0.0f);
-        int currentID = (int)73;
-        sender.LastTickedAction = currentID;
-        sender.LastTicked = currentID;
+        BehaveResult result = sender.TickAgent(73, init1, sender, String.Empty, 0.0f);
+        sender.LastTickedAction = 73;
+        sender.LastTicked = 73;
         // The flag is true again after Success or Failure, so the next activation calls init. It
         // stays false only while the action reports Running.
-        init1 = newState != BehaveResult.Running;
-        switch(newState) {
+        init1 = result != BehaveResult.Running;
+        switch(result) {
             case BehaveResult.Success: {
                 Reset1(sender);
                 return BehaveResult.Success;
@@ -1836,14 +1834,14 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
     private Behave.Runtime.BehaveResult Tick2(Behave.Runtime.Tree sender) {
         rst2 = true;
         SetActiveComponent(2);
-        BehaveResult newState;
+        BehaveResult result;
         switch(idx2) {
             /// <summary>
             /// Index 0
             /// [RSequence]
             /// </summary>
             case 0: {
-                newState = Tick3(sender);
+                result = Tick3(sender);
                 break;
             }
             /// <summary>
@@ -1853,7 +1851,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             case 1: {
                 // The options run in this order: speed-up, community-fair purchase, seven
                 // sub-trees, then pet feeding.
-                newState = Tick11(sender);
+                result = Tick11(sender);
                 break;
             }
             /// <summary>
@@ -1862,7 +1860,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             /// </summary>
             case 2: {
                 // Option indices do not follow component numbers. Index 2 is component 10.
-                newState = Tick10(sender);
+                result = Tick10(sender);
                 break;
             }
             /// <summary>
@@ -1870,7 +1868,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             /// [RTreeReference]
             /// </summary>
             case 3: {
-                newState = Tick6(sender);
+                result = Tick6(sender);
                 break;
             }
             /// <summary>
@@ -1878,7 +1876,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             /// [RTreeReference]
             /// </summary>
             case 4: {
-                newState = Tick12(sender);
+                result = Tick12(sender);
                 break;
             }
             /// <summary>
@@ -1886,7 +1884,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             /// [RTreeReference]
             /// </summary>
             case 5: {
-                newState = Tick7(sender);
+                result = Tick7(sender);
                 break;
             }
             /// <summary>
@@ -1894,7 +1892,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             /// [RTreeReference]
             /// </summary>
             case 6: {
-                newState = Tick8(sender);
+                result = Tick8(sender);
                 break;
             }
             /// <summary>
@@ -1902,7 +1900,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             /// [RTreeReference]
             /// </summary>
             case 7: {
-                newState = Tick9(sender);
+                result = Tick9(sender);
                 break;
             }
             /// <summary>
@@ -1910,7 +1908,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             /// [RTreeReference]
             /// </summary>
             case 8: {
-                newState = Tick13(sender);
+                result = Tick13(sender);
                 break;
             }
             /// <summary>
@@ -1920,7 +1918,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             case 9: {
                 // Pet feeding is the last option, so it is tried only after all the others have
                 // failed.
-                newState = Tick14(sender);
+                result = Tick14(sender);
                 break;
             }
             // This default is reached only if idx2 is past the last child. That counts as every
@@ -1931,13 +1929,12 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             }
         }
 
-        switch(newState) {
+        switch(result) {
             case BehaveResult.Failure: {
                 idx2 += 1;
-                int c = idx2;
                 // The limit of 10 must equal the number of cases above. If a case is added without
                 // raising it, the new child is never reached.
-                if(c >= 10) {
+                if(idx2 >= 10) {
                     Reset2(sender);
                     return BehaveResult.Failure;
                 }
@@ -1986,14 +1983,14 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
     private Behave.Runtime.BehaveResult Tick3(Behave.Runtime.Tree sender) {
         rst3 = true;
         SetActiveComponent(3);
-        BehaveResult newState;
+        BehaveResult result;
         switch(idx3) {
             /// <summary>
             /// Index 0
             /// [RAction]
             /// </summary>
             case 0: {
-                newState = Tick4(sender);
+                result = Tick4(sender);
                 break;
             }
             /// <summary>
@@ -2001,7 +1998,7 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             /// [RAction]
             /// </summary>
             case 1: {
-                newState = Tick5(sender);
+                result = Tick5(sender);
                 break;
             }
             // This default is reached only if idx3 is past the last child. It restarts the
@@ -2012,16 +2009,15 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
             }
         }
 
-        switch(newState) {
+        switch(result) {
             case BehaveResult.Success: {
                 idx3 += 1;
-                int c = idx3;
-                if(c >= 2) {
+                if(idx3 >= 2) {
                     Reset3(sender);
                     return BehaveResult.Success;
                 }
                 // After CalculateTimeToSpeedup succeeds, Speedup starts on the same tick.
-                if(c-1==0) { return Tick3(sender); }
+                if(idx3-1==0) { return Tick3(sender); }
                 return BehaveResult.Running;
             }
             // If the time calculation fails, Speedup is never started.
@@ -2050,13 +2046,12 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
     private Behave.Runtime.BehaveResult Tick4(Behave.Runtime.Tree sender) {
         rst4 = true;
         SetActiveComponent(4);
-        BehaveResult newState = sender.TickAgent((int)38, init4, sender, String.Empty, 0.0f);
-        int currentID = (int)38;
-        sender.LastTickedAction = currentID;
-        sender.LastTicked = currentID;
+        BehaveResult result = sender.TickAgent(38, init4, sender, String.Empty, 0.0f);
+        sender.LastTickedAction = 38;
+        sender.LastTicked = 38;
         // Same init rule as Tick1: init runs again only after a finished result.
-        init4 = newState != BehaveResult.Running;
-        switch(newState) {
+        init4 = result != BehaveResult.Running;
+        switch(result) {
             case BehaveResult.Success: {
                 Reset4(sender);
                 return BehaveResult.Success;
@@ -2085,13 +2080,12 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
     private Behave.Runtime.BehaveResult Tick5(Behave.Runtime.Tree sender) {
         rst5 = true;
         SetActiveComponent(5);
-        BehaveResult newState = sender.TickAgent((int)112, init5, sender, String.Empty, 0.0f);
-        int currentID = (int)112;
-        sender.LastTickedAction = currentID;
-        sender.LastTicked = currentID;
+        BehaveResult result = sender.TickAgent(112, init5, sender, String.Empty, 0.0f);
+        sender.LastTickedAction = 112;
+        sender.LastTicked = 112;
         // Same init rule as Tick1.
-        init5 = newState != BehaveResult.Running;
-        switch(newState) {
+        init5 = result != BehaveResult.Running;
+        switch(result) {
             case BehaveResult.Success: {
                 Reset5(sender);
                 return BehaveResult.Success;
@@ -2265,13 +2259,12 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
         rst11 = true;
         SetActiveComponent(11);
         // This is the second option. It is tried only after the speed-up sequence has failed.
-        BehaveResult newState = sender.TickAgent((int)36, init11, sender, String.Empty, 0.0f);
-        int currentID = (int)36;
-        sender.LastTickedAction = currentID;
-        sender.LastTicked = currentID;
+        BehaveResult result = sender.TickAgent(36, init11, sender, String.Empty, 0.0f);
+        sender.LastTickedAction = 36;
+        sender.LastTicked = 36;
         // Same init rule as Tick1.
-        init11 = newState != BehaveResult.Running;
-        switch(newState) {
+        init11 = result != BehaveResult.Running;
+        switch(result) {
             case BehaveResult.Success: {
                 Reset11(sender);
                 return BehaveResult.Success;
@@ -2391,8 +2384,8 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
         SetActiveComponent(15);
         // While SelectPet is Running (rst18), FeedPet finished on an earlier tick: it is not run
         // again, and SelectPet resumes.
-        BehaveResult newState = rst18 ? result15 : (result15 = Tick17(sender));
-        switch(newState) {
+        BehaveResult result = rst18 ? result15 : (result15 = Tick17(sender));
+        switch(result) {
             // Success and Failure from FeedPet are handled alike. Either way, SelectPet decides
             // whether to loop.
             case BehaveResult.Failure:
@@ -2415,13 +2408,13 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
                         Reset15(sender);
                         // Once SelectPet fails, the loop ends and the last FeedPet result is
                         // passed up, not SelectPet's Failure.
-                        return newState;
+                        return result;
                     }
                 }
             }
             // While FeedPet is Running, SelectPet is not ticked.
             default: {
-                return newState;
+                return result;
             }
         }
     }
@@ -2441,14 +2434,13 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
     private Behave.Runtime.BehaveResult Tick16(Behave.Runtime.Tree sender) {
         rst16 = true;
         SetActiveComponent(16);
-        BehaveResult newState = sender.TickAgent((int)103, init16, sender, String.Empty, 0.0f);
-        int currentID = (int)103;
-        sender.LastTickedAction = currentID;
-        sender.LastTicked = currentID;
+        BehaveResult result = sender.TickAgent(103, init16, sender, String.Empty, 0.0f);
+        sender.LastTickedAction = 103;
+        sender.LastTicked = 103;
         // Same init rule as Tick1. Tick16 and Tick18 both call action 103, but each keeps its own
         // init flag.
-        init16 = newState != BehaveResult.Running;
-        switch(newState) {
+        init16 = result != BehaveResult.Running;
+        switch(result) {
             case BehaveResult.Success: {
                 Reset16(sender);
                 return BehaveResult.Success;
@@ -2477,13 +2469,12 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
     private Behave.Runtime.BehaveResult Tick17(Behave.Runtime.Tree sender) {
         rst17 = true;
         SetActiveComponent(17);
-        BehaveResult newState = sender.TickAgent((int)65, init17, sender, String.Empty, 0.0f);
-        int currentID = (int)65;
-        sender.LastTickedAction = currentID;
-        sender.LastTicked = currentID;
+        BehaveResult result = sender.TickAgent(65, init17, sender, String.Empty, 0.0f);
+        sender.LastTickedAction = 65;
+        sender.LastTicked = 65;
         // Same init rule as Tick1.
-        init17 = newState != BehaveResult.Running;
-        switch(newState) {
+        init17 = result != BehaveResult.Running;
+        switch(result) {
             case BehaveResult.Success: {
                 Reset17(sender);
                 return BehaveResult.Success;
@@ -2514,13 +2505,12 @@ internal BTAutomationT9(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection 
         SetActiveComponent(18);
         // The same action id as in Tick16. ResetAgent for 103 therefore reaches the same agent
         // method from both nodes.
-        BehaveResult newState = sender.TickAgent((int)103, init18, sender, String.Empty, 0.0f);
-        int currentID = (int)103;
-        sender.LastTickedAction = currentID;
-        sender.LastTicked = currentID;
+        BehaveResult result = sender.TickAgent(103, init18, sender, String.Empty, 0.0f);
+        sender.LastTickedAction = 103;
+        sender.LastTicked = 103;
         // This is a separate use of SelectPet from Tick16, with its own flag and reset state.
-        init18 = newState != BehaveResult.Running;
-        switch(newState) {
+        init18 = result != BehaveResult.Running;
+        switch(result) {
             case BehaveResult.Success: {
                 Reset18(sender);
                 return BehaveResult.Success;
