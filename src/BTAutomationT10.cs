@@ -45,7 +45,7 @@ public class BTAutomationT10 : Behave.Runtime.Tree
 	internal BTAutomationT10(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection collection) : this(agent, collection, true)
 	{ }
 	
-	internal BTAutomationT10(BAAutomation_BLAutomation agent, Behave.Runtime.ICollection collection) : this((Behave.Runtime.IAgent)agent, collection, false)
+	internal BTAutomationT10(BAAutomation_BLAutomation agent, Behave.Runtime.ICollection collection) : this(agent, collection, false)
 	{ }
 	
 	/// <summary>
