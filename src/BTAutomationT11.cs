@@ -95,7 +95,7 @@ public class BTAutomationT11 : Tree
     /// Init/Tick/Reset methods directly when no forward is installed.
     /// </summary>
     internal BTAutomationT11(BAAutomation_BLAutomation agent, ICollection collection)
-        : this((IAgent) agent, collection, false)
+        : this(agent, collection, false)
     {
     }
 
