@@ -9,7 +9,7 @@ using Behave.Runtime;
 /// </summary>
 public class BTAutomationT13 : Behave.Runtime.Tree
 {
-	#region casts
+	#region fields
 	private Behave.Runtime.TickForward AIFCalculateTerritoryLackingResources;	// id=37
 	private Behave.Runtime.TickForward ATFCalculateTerritoryLackingResources;	// id=37
 	private Behave.Runtime.ResetForward ARFCalculateTerritoryLackingResources;	// id=37
@@ -37,7 +37,7 @@ public class BTAutomationT13 : Behave.Runtime.Tree
 	private bool rst2;
 	private bool rst3;
 	private bool rst4;
-	#endregion //casts
+	#endregion //fields
 	
 	/// <summary>
 	/// When reflectAgent is false, the forward delegates stay null and every action goes to the
@@ -329,22 +329,22 @@ public class BTAutomationT13 : Behave.Runtime.Tree
 		rst0 = true;
 		SetActiveComponent(0);
 		
-		BehaveResult r__;
+		BehaveResult result;
 		// Any idx0 beyond 1 is out of range; the tree resets and fails rather than ticking
 		// nothing.
 		switch(idx0)
 		{
 			case 0: //r1
-				r__ = Tick1(sender);
+				result = Tick1(sender);
 				break;
 			case 1: //r4
-				r__ = Tick4(sender);
+				result = Tick4(sender);
 				break;
 			default:
 				Reset0(sender); return BehaveResult.Failure;
 		}
 
-		switch(r__)
+		switch(result)
 		{
 			case BehaveResult.Failure:
 				// On Failure, move on to the next child; once both have failed the root fails.
@@ -385,21 +385,21 @@ public class BTAutomationT13 : Behave.Runtime.Tree
 		rst1 = true;
 		SetActiveComponent(1);
 		
-		BehaveResult r__;
+		BehaveResult result;
 		switch(idx1)
 		{
 			case 0: //a2
-				r__ = Tick2(sender);
+				result = Tick2(sender);
 				break;
 			case 1: //a3
-				r__ = Tick3(sender);
+				result = Tick3(sender);
 				break;
 			default:
 				// An idx1 beyond 1 counts as the chain being finished, so it returns Success.
 				Reset1(sender); return BehaveResult.Success;
 		}
 
-		switch(r__)
+		switch(result)
 		{
 			case BehaveResult.Success:
 				// Each Success moves to the next action; after both succeed, Tick1 succeeds.
@@ -436,19 +436,19 @@ public class BTAutomationT13 : Behave.Runtime.Tree
 	{
 		rst2 = true;
 		SetActiveComponent(2);
-		Behave.Runtime.BehaveResult r__ = sender.TickAgent(67, init2, sender, string.Empty, 0.0f);
+		Behave.Runtime.BehaveResult result = sender.TickAgent(67, init2, sender, string.Empty, 0.0f);
 		sender.LastTickedAction = sender.LastTicked = 67;
 		// init2 stays false while the action is Running, so its Init step runs only once for each
 		// run of the action.
-		init2 = (r__ != Behave.Runtime.BehaveResult.Running);
-		switch(r__)
+		init2 = (result != Behave.Runtime.BehaveResult.Running);
+		switch(result)
 		{
 			case BehaveResult.Success:
 			case BehaveResult.Failure:
 				// A finished action is reset at once, so its agent-side state is cleared before
 				// the next node runs.
 				Reset2(sender);
-				return r__;
+				return result;
 		}
 		return BehaveResult.Running;
 	}
@@ -466,15 +466,15 @@ public class BTAutomationT13 : Behave.Runtime.Tree
 	{
 		rst3 = true;
 		SetActiveComponent(3);
-		Behave.Runtime.BehaveResult r__ = sender.TickAgent(117, init3, sender, string.Empty, 0.0f);
+		Behave.Runtime.BehaveResult result = sender.TickAgent(117, init3, sender, string.Empty, 0.0f);
 		sender.LastTickedAction = sender.LastTicked = 117;
-		init3 = (r__ != Behave.Runtime.BehaveResult.Running);
-		switch(r__)
+		init3 = (result != Behave.Runtime.BehaveResult.Running);
+		switch(result)
 		{
 			case BehaveResult.Success:
 			case BehaveResult.Failure:
 				Reset3(sender);
-				return r__;
+				return result;
 		}
 		return BehaveResult.Running;
 	}
@@ -492,15 +492,15 @@ public class BTAutomationT13 : Behave.Runtime.Tree
 	{
 		rst4 = true;
 		SetActiveComponent(4);
-		Behave.Runtime.BehaveResult r__ = sender.TickAgent(37, init4, sender, string.Empty, 0.0f);
+		Behave.Runtime.BehaveResult result = sender.TickAgent(37, init4, sender, string.Empty, 0.0f);
 		sender.LastTickedAction = sender.LastTicked = 37;
-		init4 = (r__ != Behave.Runtime.BehaveResult.Running);
-		switch(r__)
+		init4 = (result != Behave.Runtime.BehaveResult.Running);
+		switch(result)
 		{
 			case BehaveResult.Success:
 			case BehaveResult.Failure:
 				Reset4(sender);
-				return r__;
+				return result;
 		}
 		return BehaveResult.Running;
 	}
