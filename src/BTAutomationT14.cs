@@ -9,7 +9,7 @@ using Behave.Runtime;
 /// </summary>
 public class BTAutomationT14 : Behave.Runtime.Tree
 {
-	#region casts
+	#region fields
 	private Behave.Runtime.TickForward AIFCanStoreWorldTradeItem;	// id=46
 	private Behave.Runtime.TickForward ATFCanStoreWorldTradeItem;	// id=46
 	private Behave.Runtime.ResetForward ARFCanStoreWorldTradeItem;	// id=46
@@ -26,7 +26,7 @@ public class BTAutomationT14 : Behave.Runtime.Tree
 	private bool rst4;
 	// ref4's last result, kept for the loop while action 119 is Running.
 	private Behave.Runtime.BehaveResult result1;
-	#endregion //casts
+	#endregion //fields
 	
 	internal BTAutomationT14(Behave.Runtime.IAgent agent, Behave.Runtime.ICollection collection, bool reflectAgent) : base()
 	{
@@ -331,15 +331,15 @@ public class BTAutomationT14 : Behave.Runtime.Tree
 		// 119, and only Running stops here.
 		// While action 119 is Running (rst2), ref4 finished on an earlier tick: it is not run
 		// again, and action 119 resumes.
-		BehaveResult r__ = rst2 ? result1 : (result1 = Tick4(sender));
-		switch(r__)	// this is the checker having no sub dynamic actions
+		BehaveResult result = rst2 ? result1 : (result1 = Tick4(sender));
+		switch(result)	// this is the checker having no sub dynamic actions
 		{
 			case BehaveResult.Success:
 			case BehaveResult.Failure:
 				Reset4(sender);
 				break;
 			default:
-				return r__;
+				return result;
 		}
 
 		switch(Tick2(sender))
@@ -355,7 +355,7 @@ public class BTAutomationT14 : Behave.Runtime.Tree
 				Reset1(sender);
 				// Once the trade fails, Tick1 returns the ref4 result from this tick and not
 				// Failure. Example: ref4 succeeds and the trade fails, so Tick1 returns Success.
-				return r__;
+				return result;
 		}
 	}
 		
@@ -373,15 +373,15 @@ public class BTAutomationT14 : Behave.Runtime.Tree
 	{
 		rst2 = true;
 		SetActiveComponent(2);
-		Behave.Runtime.BehaveResult r__ = sender.TickAgent(119, init2, sender, string.Empty, 0.0f);
+		Behave.Runtime.BehaveResult result = sender.TickAgent(119, init2, sender, string.Empty, 0.0f);
 		sender.LastTickedAction = sender.LastTicked = 119;
-		init2 = (r__ != Behave.Runtime.BehaveResult.Running);
-		switch(r__)
+		init2 = (result != Behave.Runtime.BehaveResult.Running);
+		switch(result)
 		{
 			case BehaveResult.Success:
 			case BehaveResult.Failure:
 				Reset2(sender);
-				return r__;
+				return result;
 		}
 		return BehaveResult.Running;
 	}
