@@ -45,7 +45,7 @@ public class BTAutomationT15 : Tree
     }
 
     internal BTAutomationT15(BAAutomation_BLAutomation agent, ICollection collection)
-        : this((IAgent)agent, collection, false)
+        : this(agent, collection, false)
     {
     }
 
@@ -87,7 +87,7 @@ public class BTAutomationT15 : Tree
             LastTickTime = Resources.Time;
 
 
-            BehaveResult t_result = Tick0(sender);
+            BehaveResult result = Tick0(sender);
 
             ActiveData = null;
             ActiveAgent = null;
@@ -97,7 +97,7 @@ public class BTAutomationT15 : Tree
             // Performs a reset deferred while TickActive was set.
             if (ResetRequest) Reset(agent, sender, data);
 
-            return t_result;
+            return result;
         }
 		
         /// <summary>
@@ -138,7 +138,7 @@ public class BTAutomationT15 : Tree
         public override BehaveResult TickAgent(int id, bool init, Tree sender, string stringParameter, float floatParameter)
         {
 
-            BehaveResult t_result = BehaveResult.Success;
+            BehaveResult result = BehaveResult.Success;
             ActiveID = id;
             TickInit = init;
             ActiveStringParameter = stringParameter;
@@ -149,48 +149,48 @@ public class BTAutomationT15 : Tree
 				if (init)
 				{
 					// Without a delegate and with an agent that is not BAAutomation_BLAutomation,
-					// Init is skipped and t_result stays Success.
+					// Init is skipped and result stays Success.
 					if (AIFCanStoreWorldTradeItem != null)
-						t_result = AIFCanStoreWorldTradeItem(sender);
+						result = AIFCanStoreWorldTradeItem(sender);
 					else if (sender.ActiveAgent is BAAutomation_BLAutomation)
-						t_result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitCanStoreWorldTradeItemAction(sender);
+						result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitCanStoreWorldTradeItemAction(sender);
 
 					// A failed Init skips the Tick call for this pass.
-					if (t_result == BehaveResult.Failure)
+					if (result == BehaveResult.Failure)
 						break;
 				}
 
                 if (ATFCanStoreWorldTradeItem != null)
-                    t_result = ATFCanStoreWorldTradeItem(sender);
+                    result = ATFCanStoreWorldTradeItem(sender);
                 else if (sender.ActiveAgent is BAAutomation_BLAutomation)
-                    t_result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickCanStoreWorldTradeItemAction(sender);
+                    result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickCanStoreWorldTradeItemAction(sender);
                 else
-				    t_result = sender.ActiveAgent.Tick(sender);
+				    result = sender.ActiveAgent.Tick(sender);
 	            break;
 
             case 107:
 				if (init)
 				{
 					if (AIFSelectWorldTrade != null)
-						t_result = AIFSelectWorldTrade(sender);
+						result = AIFSelectWorldTrade(sender);
 					else if (sender.ActiveAgent is BAAutomation_BLAutomation)
-						t_result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitSelectWorldTradeAction(sender);
+						result = ((BAAutomation_BLAutomation)sender.ActiveAgent).InitSelectWorldTradeAction(sender);
 
-					if (t_result == BehaveResult.Failure)
+					if (result == BehaveResult.Failure)
 						break;
 				}
 
                 if (ATFSelectWorldTrade != null)
-                    t_result = ATFSelectWorldTrade(sender);
+                    result = ATFSelectWorldTrade(sender);
                 else if (sender.ActiveAgent is BAAutomation_BLAutomation)
-                    t_result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickSelectWorldTradeAction(sender);
+                    result = ((BAAutomation_BLAutomation)sender.ActiveAgent).TickSelectWorldTradeAction(sender);
                 else
-				    t_result = sender.ActiveAgent.Tick(sender);
+				    result = sender.ActiveAgent.Tick(sender);
 	            break;
 
             default:
                 Resources.LogError("Tree evaluation error: Invalid ID: " + id);
-                t_result = BehaveResult.Failure;
+                result = BehaveResult.Failure;
                 break;
             }
 
@@ -200,7 +200,7 @@ public class BTAutomationT15 : Tree
             ActiveStringParameter = string.Empty;
             ActiveFloatParameter = 0f;
 
-            return t_result;
+            return result;
         }
 
         /// <summary>
@@ -311,19 +311,19 @@ public class BTAutomationT15 : Tree
         BehaveResult Tick0(Tree sender)
             {
             rst0 = true; SetActiveComponent(0); 
-            BehaveResult t_result;
+            BehaveResult result;
             // idx0 is the sequence position: 0 selects a trade (action 107), 1 checks the item can
             // be stored (action 46). Any other value resets and reports success.
             switch (idx0)
             {
-                case 0: t_result = Tick1(sender); break;
-                case 1: t_result = Tick2(sender); break;
+                case 0: result = Tick1(sender); break;
+                case 1: result = Tick2(sender); break;
 
                 default: Reset0(sender); return BehaveResult.Success;
             }
 
 
-            switch (t_result)
+            switch (result)
             {
             case BehaveResult.Success:
                 // A success advances to the next child and recurses so it runs in the same tick;
@@ -361,17 +361,17 @@ public class BTAutomationT15 : Tree
 		
         BehaveResult Tick1(Tree sender)
         {
-            BehaveResult t_result;
+            BehaveResult result;
             rst1 = true;
             SetActiveComponent(1);
-            t_result = sender.TickAgent(107, init1, sender, string.Empty, 0f);
+            result = sender.TickAgent(107, init1, sender, string.Empty, 0f);
             sender.LastTickedAction = sender.LastTicked = 107;
 
             // init stays false only while the action reports Running, so its Init call runs once
             // per attempt and again after success, failure or reset.
-            init1 = t_result == BehaveResult.Running ? false : true;
+            init1 = result != BehaveResult.Running;
 
-            switch (t_result)
+            switch (result)
             {
                 case BehaveResult.Success: Reset1(sender); return BehaveResult.Success;
                 case BehaveResult.Failure: Reset1(sender); return BehaveResult.Failure;
@@ -397,16 +397,16 @@ public class BTAutomationT15 : Tree
 		
         BehaveResult Tick2(Tree sender)
         {
-            BehaveResult t_result;
+            BehaveResult result;
             rst2 = true;
             SetActiveComponent(2);
-            t_result = sender.TickAgent(46, init2, sender, string.Empty, 0f);
+            result = sender.TickAgent(46, init2, sender, string.Empty, 0f);
             sender.LastTickedAction = sender.LastTicked = 46;
 
             // Same rule as init1: the storage check is re-initialised after any finished result.
-            init2 = t_result == BehaveResult.Running ? false : true;
+            init2 = result != BehaveResult.Running;
 
-            switch (t_result)
+            switch (result)
             {
                 case BehaveResult.Success: Reset2(sender); return BehaveResult.Success;
                 case BehaveResult.Failure: Reset2(sender); return BehaveResult.Failure;
