@@ -1,5 +1,3 @@
-#pragma warning disable CS0162, 0219, 0162
-
 using System;
 using Behave.Runtime;
 using System.Collections.Generic;
@@ -1712,9 +1710,7 @@ ActiveFloatParameter = 0f;
 	{
 		rst4 = true;
 		SetActiveComponent(4);
-		// The action id is passed as a literal instead of through TreeNodes. It must stay in step
-		// with the dispatch cases in TickAgent.
-		BehaveResult res = sender.TickAgent(56, init4, sender, string.Empty, 0f);
+		BehaveResult res = sender.TickAgent(TreeNodes.CreateJobAimsAction, init4, sender, string.Empty, 0f);
 		sender.LastTickedAction = (sender.LastTicked = TreeNodes.CreateJobAimsAction);
 		// init stays false only while the action is Running. This way the agent's Init step runs
 		// once at the start of each run and not on every tick of a long-running action. After
@@ -1744,8 +1740,7 @@ ActiveFloatParameter = 0f;
 	{
 		if (!rst4) return;
 		init4 = true;
-		// Uses the same literal id as the tick above, so the reset reaches the same handler.
-		sender.ResetAgent(56, sender, string.Empty, 0f);
+		sender.ResetAgent(TreeNodes.CreateJobAimsAction, sender, string.Empty, 0f);
 		rst4 = false;
 	}
 	bool init5 = true;
@@ -1759,7 +1754,7 @@ ActiveFloatParameter = 0f;
 	{
 		rst5 = true;
 		SetActiveComponent(5);
-		BehaveResult res = sender.TickAgent(73, init5, sender, string.Empty, 0f);
+		BehaveResult res = sender.TickAgent(TreeNodes.HasActionsAction, init5, sender, string.Empty, 0f);
 		sender.LastTickedAction = (sender.LastTicked = TreeNodes.HasActionsAction);
 		init5 = res != BehaveResult.Running;
 		
@@ -1781,7 +1776,7 @@ ActiveFloatParameter = 0f;
 	{
 		if (!rst5) return;
 		init5 = true;
-		sender.ResetAgent(73, sender, string.Empty, 0f);
+		sender.ResetAgent(TreeNodes.HasActionsAction, sender, string.Empty, 0f);
 		rst5 = false;
 	}
 	bool comp6_0 = false;
@@ -1937,7 +1932,7 @@ ActiveFloatParameter = 0f;
 	{
 		rst9 = true;
 		SetActiveComponent(9);
-		BehaveResult res = sender.TickAgent(85, init9, sender, string.Empty, 0f);
+		BehaveResult res = sender.TickAgent(TreeNodes.PickNextJobAction, init9, sender, string.Empty, 0f);
 		sender.LastTickedAction = (sender.LastTicked = TreeNodes.PickNextJobAction);
 		init9 = res != BehaveResult.Running;
 		
@@ -1959,7 +1954,7 @@ ActiveFloatParameter = 0f;
 	{
 		if (!rst9) return;
 		init9 = true;
-		sender.ResetAgent(85, sender, string.Empty, 0f);
+		sender.ResetAgent(TreeNodes.PickNextJobAction, sender, string.Empty, 0f);
 		rst9 = false;
 	}
 	bool rst10 = false;
@@ -2061,7 +2056,7 @@ ActiveFloatParameter = 0f;
 	{
 		rst13 = true;
 		SetActiveComponent(13);
-		BehaveResult res = sender.TickAgent(95, init13, sender, string.Empty, 0f);
+		BehaveResult res = sender.TickAgent(TreeNodes.ResetAutomationAction, init13, sender, string.Empty, 0f);
 		sender.LastTickedAction = (sender.LastTicked = TreeNodes.ResetAutomationAction);
 		init13 = res != BehaveResult.Running;
 		
@@ -2085,7 +2080,7 @@ ActiveFloatParameter = 0f;
 	{
 		if (!rst13) return;
 		init13 = true;
-		sender.ResetAgent(95, sender, string.Empty, 0f);
+		sender.ResetAgent(TreeNodes.ResetAutomationAction, sender, string.Empty, 0f);
 		rst13 = false;
 	}
 	bool init14 = true;
@@ -2098,7 +2093,7 @@ ActiveFloatParameter = 0f;
 	{
 		rst14 = true;
 		SetActiveComponent(14);
-		BehaveResult res = sender.TickAgent(92, init14, sender, string.Empty, 0f);
+		BehaveResult res = sender.TickAgent(TreeNodes.PushMissingResourceActionsAction, init14, sender, string.Empty, 0f);
 		sender.LastTickedAction = (sender.LastTicked = TreeNodes.PushMissingResourceActionsAction);
 		init14 = res != BehaveResult.Running;
 		
@@ -2120,7 +2115,7 @@ ActiveFloatParameter = 0f;
 	{
 		if (!rst14) return;
 		init14 = true;
-		sender.ResetAgent(92, sender, string.Empty, 0f);
+		sender.ResetAgent(TreeNodes.PushMissingResourceActionsAction, sender, string.Empty, 0f);
 		rst14 = false;
 	}
 	bool rst15 = false;
@@ -2156,5 +2151,3 @@ ActiveFloatParameter = 0f;
 		rst15 = false;
 	}
 }
-
-#pragma warning restore CS0162, 0219
