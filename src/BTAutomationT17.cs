@@ -150,18 +150,13 @@ public class BTAutomationT17:Tree
 		Core.Init();
 		ActiveCollection = collection;
 		ActiveContext = 29;
-		Int32 c = 120;
-		LastTickedAction = c;
-		// This self-assignment has no effect. LastTicked and ActiveID receive the same value as
-		// LastTickedAction.
-		c = c;
-		LastTicked = c;
-		ActiveID = c;
+		LastTickedAction = 120;
+		LastTicked = 120;
+		ActiveID = 120;
 		LastTickedDecorator = 121;
 		ActiveComponent = -1;
-		Boolean f = false;
-		TickInit = f;
-		TickActive = f;
+		TickInit = false;
+		TickActive = false;
 		Init(agent);
 		if (reflectAgent)
 		{
@@ -210,8 +205,7 @@ public class BTAutomationT17:Tree
 	private void SetActiveComponent(Int32 id)
 	{
 		ActiveComponent = id;
-		Int32 c = id;
-		switch(c)
+		switch(id)
 		{
 			case 1:
 				ActiveReferenceTree = ref1;
@@ -241,7 +235,7 @@ public class BTAutomationT17:Tree
 		ActiveAgent = agent;
 		ActiveData = data;
 		LastTickTime = Resources.Time;
-		BehaveResult c = Tick0(sender);
+		BehaveResult result = Tick0(sender);
 		ActiveData = null;
 		ActiveAgent = null;
 		TickActive = false;
@@ -252,7 +246,7 @@ public class BTAutomationT17:Tree
 		{
 			Reset(agent, sender, data);
 		}
-		return c;
+		return result;
 	}
 
 	/// <summary>
@@ -274,9 +268,8 @@ public class BTAutomationT17:Tree
 		ActiveAgent = null;
 		// These values must stay identical to the ones set in the constructor, so that a reset
 		// tree looks the same as a freshly built one.
-		Int32 c = 120;
-		LastTickedAction = c;
-		LastTicked = c;
+		LastTickedAction = 120;
+		LastTicked = 120;
 		LastTickedDecorator = 121;
 		ActiveContext = 29;
 	}
@@ -288,13 +281,12 @@ public class BTAutomationT17:Tree
 	/// </summary>
 	public override BehaveResult TickAgent(Int32 id, System.Boolean init, Tree sender, System.String stringParameter, System.Single floatParameter)
 	{
-		BehaveResult c = BehaveResult.Success;
+		BehaveResult result = BehaveResult.Success;
 		ActiveID = id;
 		TickInit = init;
 		ActiveStringParameter = stringParameter;
 		ActiveFloatParameter = floatParameter;
-		Int32 f = id;
-		switch(f)
+		switch(id)
 		{
 			// Every case below has the same shape. When init is true, the init step runs first. A
 			// Failure from init ends the case before the tick step, so a failed init is reported
@@ -304,34 +296,34 @@ public class BTAutomationT17:Tree
 				if(init)
 				{
 					// If there is no init delegate and the agent is not BAAutomation_BLAutomation,
-					// no init runs and c keeps its starting value of Success. The action then goes
-					// straight to the tick step.
+					// no init runs and result keeps its starting value of Success. The action then
+					// goes straight to the tick step.
 					if(AIFBuild != null)
 					{
-						c = AIFBuild(sender);
+						result = AIFBuild(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitBuildAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitBuildAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFBuild != null)
 				{
-					c = ATFBuild(sender);
+					result = ATFBuild(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickBuildAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickBuildAction(sender);
 					break;
 				}
 				// Reached only when neither a tick delegate nor the typed agent applies. The
 				// generic agent Tick is then called without any action-specific init.
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 35:
 				//BAAutomation_BLAutomation  -> BuildRandomBuildingAction
@@ -339,28 +331,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFBuildRandomBuilding != null)
 					{
-						c = AIFBuildRandomBuilding(sender);
+						result = AIFBuildRandomBuilding(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitBuildRandomBuildingAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitBuildRandomBuildingAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFBuildRandomBuilding != null)
 				{
-					c = ATFBuildRandomBuilding(sender);
+					result = ATFBuildRandomBuilding(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickBuildRandomBuildingAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickBuildRandomBuildingAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 36:
 				//BAAutomation_BLAutomation  -> BuyInCommunityFaleAction
@@ -368,28 +360,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFBuyInCommunityFale != null)
 					{
-						c = AIFBuyInCommunityFale(sender);
+						result = AIFBuyInCommunityFale(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitBuyInCommunityFaleAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitBuyInCommunityFaleAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFBuyInCommunityFale != null)
 				{
-					c = ATFBuyInCommunityFale(sender);
+					result = ATFBuyInCommunityFale(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickBuyInCommunityFaleAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickBuyInCommunityFaleAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 37:
 				//BAAutomation_BLAutomation  -> CalculateTerritoryLackingResourcesAction
@@ -397,28 +389,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFCalculateTerritoryLackingResources != null)
 					{
-						c = AIFCalculateTerritoryLackingResources(sender);
+						result = AIFCalculateTerritoryLackingResources(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitCalculateTerritoryLackingResourcesAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitCalculateTerritoryLackingResourcesAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFCalculateTerritoryLackingResources != null)
 				{
-					c = ATFCalculateTerritoryLackingResources(sender);
+					result = ATFCalculateTerritoryLackingResources(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickCalculateTerritoryLackingResourcesAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickCalculateTerritoryLackingResourcesAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 38:
 				//BAAutomation_BLAutomation  -> CalculateTimeToSpeedupAction
@@ -426,28 +418,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFCalculateTimeToSpeedup != null)
 					{
-						c = AIFCalculateTimeToSpeedup(sender);
+						result = AIFCalculateTimeToSpeedup(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitCalculateTimeToSpeedupAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitCalculateTimeToSpeedupAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFCalculateTimeToSpeedup != null)
 				{
-					c = ATFCalculateTimeToSpeedup(sender);
+					result = ATFCalculateTimeToSpeedup(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickCalculateTimeToSpeedupAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickCalculateTimeToSpeedupAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 39:
 				//BAAutomation_BLAutomation  -> CanBuildAction
@@ -455,28 +447,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFCanBuild != null)
 					{
-						c = AIFCanBuild(sender);
+						result = AIFCanBuild(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitCanBuildAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitCanBuildAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFCanBuild != null)
 				{
-					c = ATFCanBuild(sender);
+					result = ATFCanBuild(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickCanBuildAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickCanBuildAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 40:
 				//BAAutomation_BLAutomation  -> CanBuildRandomBuildingAction
@@ -484,28 +476,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFCanBuildRandomBuilding != null)
 					{
-						c = AIFCanBuildRandomBuilding(sender);
+						result = AIFCanBuildRandomBuilding(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitCanBuildRandomBuildingAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitCanBuildRandomBuildingAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFCanBuildRandomBuilding != null)
 				{
-					c = ATFCanBuildRandomBuilding(sender);
+					result = ATFCanBuildRandomBuilding(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickCanBuildRandomBuildingAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickCanBuildRandomBuildingAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 45:
 				//BAAutomation_BLAutomation  -> CanStoreItemAction
@@ -513,28 +505,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFCanStoreItem != null)
 					{
-						c = AIFCanStoreItem(sender);
+						result = AIFCanStoreItem(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitCanStoreItemAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitCanStoreItemAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFCanStoreItem != null)
 				{
-					c = ATFCanStoreItem(sender);
+					result = ATFCanStoreItem(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickCanStoreItemAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickCanStoreItemAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 46:
 				//BAAutomation_BLAutomation  -> CanStoreWorldTradeItemAction
@@ -542,28 +534,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFCanStoreWorldTradeItem != null)
 					{
-						c = AIFCanStoreWorldTradeItem(sender);
+						result = AIFCanStoreWorldTradeItem(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitCanStoreWorldTradeItemAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitCanStoreWorldTradeItemAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFCanStoreWorldTradeItem != null)
 				{
-					c = ATFCanStoreWorldTradeItem(sender);
+					result = ATFCanStoreWorldTradeItem(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickCanStoreWorldTradeItemAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickCanStoreWorldTradeItemAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 53:
 				//BAAutomation_BLAutomation  -> CollectRandomWorldDecorAction
@@ -571,28 +563,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFCollectRandomWorldDecor != null)
 					{
-						c = AIFCollectRandomWorldDecor(sender);
+						result = AIFCollectRandomWorldDecor(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitCollectRandomWorldDecorAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitCollectRandomWorldDecorAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFCollectRandomWorldDecor != null)
 				{
-					c = ATFCollectRandomWorldDecor(sender);
+					result = ATFCollectRandomWorldDecor(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickCollectRandomWorldDecorAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickCollectRandomWorldDecorAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 54:
 				//BAAutomation_BLAutomation  -> CollectWorldDecorAction
@@ -600,28 +592,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFCollectWorldDecor != null)
 					{
-						c = AIFCollectWorldDecor(sender);
+						result = AIFCollectWorldDecor(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitCollectWorldDecorAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitCollectWorldDecorAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFCollectWorldDecor != null)
 				{
-					c = ATFCollectWorldDecor(sender);
+					result = ATFCollectWorldDecor(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickCollectWorldDecorAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickCollectWorldDecorAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 64:
 				//BAAutomation_BLAutomation  -> FailedToBuildRandomBuildingAction
@@ -629,28 +621,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFFailedToBuildRandomBuilding != null)
 					{
-						c = AIFFailedToBuildRandomBuilding(sender);
+						result = AIFFailedToBuildRandomBuilding(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitFailedToBuildRandomBuildingAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitFailedToBuildRandomBuildingAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFFailedToBuildRandomBuilding != null)
 				{
-					c = ATFFailedToBuildRandomBuilding(sender);
+					result = ATFFailedToBuildRandomBuilding(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickFailedToBuildRandomBuildingAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickFailedToBuildRandomBuildingAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 65:
 				//BAAutomation_BLAutomation  -> FeedPetAction
@@ -658,28 +650,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFFeedPet != null)
 					{
-						c = AIFFeedPet(sender);
+						result = AIFFeedPet(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitFeedPetAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitFeedPetAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFFeedPet != null)
 				{
-					c = ATFFeedPet(sender);
+					result = ATFFeedPet(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickFeedPetAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickFeedPetAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 67:
 				//BAAutomation_BLAutomation  -> FindTerritoryToUnlockAction
@@ -687,28 +679,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFFindTerritoryToUnlock != null)
 					{
-						c = AIFFindTerritoryToUnlock(sender);
+						result = AIFFindTerritoryToUnlock(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitFindTerritoryToUnlockAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitFindTerritoryToUnlockAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFFindTerritoryToUnlock != null)
 				{
-					c = ATFFindTerritoryToUnlock(sender);
+					result = ATFFindTerritoryToUnlock(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickFindTerritoryToUnlockAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickFindTerritoryToUnlockAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 71:
 				//BAAutomation_BLAutomation  -> HarvestAction
@@ -716,28 +708,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFHarvest != null)
 					{
-						c = AIFHarvest(sender);
+						result = AIFHarvest(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitHarvestAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitHarvestAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFHarvest != null)
 				{
-					c = ATFHarvest(sender);
+					result = ATFHarvest(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickHarvestAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickHarvestAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 73:
 				//BAAutomation_BLAutomation  -> HasActionsAction
@@ -745,28 +737,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFHasActions != null)
 					{
-						c = AIFHasActions(sender);
+						result = AIFHasActions(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitHasActionsAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitHasActionsAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFHasActions != null)
 				{
-					c = ATFHasActions(sender);
+					result = ATFHasActions(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickHasActionsAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickHasActionsAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 74:
 				//BAAutomation_BLAutomation  -> HasSellActionsAction
@@ -774,28 +766,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFHasSellActions != null)
 					{
-						c = AIFHasSellActions(sender);
+						result = AIFHasSellActions(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitHasSellActionsAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitHasSellActionsAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFHasSellActions != null)
 				{
-					c = ATFHasSellActions(sender);
+					result = ATFHasSellActions(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickHasSellActionsAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickHasSellActionsAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 75:
 				//BAAutomation_BLAutomation  -> HasWorldDecorAction
@@ -803,28 +795,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFHasWorldDecor != null)
 					{
-						c = AIFHasWorldDecor(sender);
+						result = AIFHasWorldDecor(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitHasWorldDecorAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitHasWorldDecorAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFHasWorldDecor != null)
 				{
-					c = ATFHasWorldDecor(sender);
+					result = ATFHasWorldDecor(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickHasWorldDecorAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickHasWorldDecorAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 80:
 				//BAAutomation_BLAutomation  -> NeedsToBuildAction
@@ -832,28 +824,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFNeedsToBuild != null)
 					{
-						c = AIFNeedsToBuild(sender);
+						result = AIFNeedsToBuild(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitNeedsToBuildAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitNeedsToBuildAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFNeedsToBuild != null)
 				{
-					c = ATFNeedsToBuild(sender);
+					result = ATFNeedsToBuild(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickNeedsToBuildAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickNeedsToBuildAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 81:
 				//BAAutomation_BLAutomation  -> NeedToOpenAction
@@ -861,28 +853,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFNeedToOpen != null)
 					{
-						c = AIFNeedToOpen(sender);
+						result = AIFNeedToOpen(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitNeedToOpenAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitNeedToOpenAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFNeedToOpen != null)
 				{
-					c = ATFNeedToOpen(sender);
+					result = ATFNeedToOpen(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickNeedToOpenAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickNeedToOpenAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 83:
 				//BAAutomation_BLAutomation  -> OpenAction
@@ -890,28 +882,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFOpen != null)
 					{
-						c = AIFOpen(sender);
+						result = AIFOpen(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitOpenAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitOpenAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFOpen != null)
 				{
-					c = ATFOpen(sender);
+					result = ATFOpen(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickOpenAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickOpenAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 86:
 				//BAAutomation_BLAutomation  -> PickWorldDecorAction
@@ -919,28 +911,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFPickWorldDecor != null)
 					{
-						c = AIFPickWorldDecor(sender);
+						result = AIFPickWorldDecor(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitPickWorldDecorAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitPickWorldDecorAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFPickWorldDecor != null)
 				{
-					c = ATFPickWorldDecor(sender);
+					result = ATFPickWorldDecor(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickPickWorldDecorAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickPickWorldDecorAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 87:
 				//BAAutomation_BLAutomation  -> PlantAction
@@ -948,28 +940,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFPlant != null)
 					{
-						c = AIFPlant(sender);
+						result = AIFPlant(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitPlantAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitPlantAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFPlant != null)
 				{
-					c = ATFPlant(sender);
+					result = ATFPlant(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickPlantAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickPlantAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 88:
 				//BAAutomation_BLAutomation  -> ProfLevelupResolveAction
@@ -977,28 +969,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFProfLevelupResolve != null)
 					{
-						c = AIFProfLevelupResolve(sender);
+						result = AIFProfLevelupResolve(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitProfLevelupResolveAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitProfLevelupResolveAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFProfLevelupResolve != null)
 				{
-					c = ATFProfLevelupResolve(sender);
+					result = ATFProfLevelupResolve(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickProfLevelupResolveAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickProfLevelupResolveAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 99:
 				//BAAutomation_BLAutomation  -> ResolveCharOrderWidgetAction
@@ -1006,28 +998,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFResolveCharOrderWidget != null)
 					{
-						c = AIFResolveCharOrderWidget(sender);
+						result = AIFResolveCharOrderWidget(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitResolveCharOrderWidgetAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitResolveCharOrderWidgetAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFResolveCharOrderWidget != null)
 				{
-					c = ATFResolveCharOrderWidget(sender);
+					result = ATFResolveCharOrderWidget(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickResolveCharOrderWidgetAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickResolveCharOrderWidgetAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 101:
 				//BAAutomation_BLAutomation  -> SelectBuildingAction
@@ -1035,28 +1027,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFSelectBuilding != null)
 					{
-						c = AIFSelectBuilding(sender);
+						result = AIFSelectBuilding(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitSelectBuildingAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitSelectBuildingAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFSelectBuilding != null)
 				{
-					c = ATFSelectBuilding(sender);
+					result = ATFSelectBuilding(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickSelectBuildingAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickSelectBuildingAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 103:
 				//BAAutomation_BLAutomation  -> SelectPetAction
@@ -1064,28 +1056,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFSelectPet != null)
 					{
-						c = AIFSelectPet(sender);
+						result = AIFSelectPet(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitSelectPetAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitSelectPetAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFSelectPet != null)
 				{
-					c = ATFSelectPet(sender);
+					result = ATFSelectPet(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickSelectPetAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickSelectPetAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 104:
 				//BAAutomation_BLAutomation  -> SelectToOpenAction
@@ -1093,28 +1085,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFSelectToOpen != null)
 					{
-						c = AIFSelectToOpen(sender);
+						result = AIFSelectToOpen(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitSelectToOpenAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitSelectToOpenAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFSelectToOpen != null)
 				{
-					c = ATFSelectToOpen(sender);
+					result = ATFSelectToOpen(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickSelectToOpenAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickSelectToOpenAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 105:
 				//BAAutomation_BLAutomation  -> SelectVTCollectContractAction
@@ -1122,28 +1114,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFSelectVTCollectContract != null)
 					{
-						c = AIFSelectVTCollectContract(sender);
+						result = AIFSelectVTCollectContract(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitSelectVTCollectContractAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitSelectVTCollectContractAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFSelectVTCollectContract != null)
 				{
-					c = ATFSelectVTCollectContract(sender);
+					result = ATFSelectVTCollectContract(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickSelectVTCollectContractAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickSelectVTCollectContractAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 106:
 				//BAAutomation_BLAutomation  -> SelectVTStartContractAction
@@ -1151,28 +1143,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFSelectVTStartContract != null)
 					{
-						c = AIFSelectVTStartContract(sender);
+						result = AIFSelectVTStartContract(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitSelectVTStartContractAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitSelectVTStartContractAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFSelectVTStartContract != null)
 				{
-					c = ATFSelectVTStartContract(sender);
+					result = ATFSelectVTStartContract(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickSelectVTStartContractAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickSelectVTStartContractAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 107:
 				//BAAutomation_BLAutomation  -> SelectWorldTradeAction
@@ -1180,28 +1172,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFSelectWorldTrade != null)
 					{
-						c = AIFSelectWorldTrade(sender);
+						result = AIFSelectWorldTrade(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitSelectWorldTradeAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitSelectWorldTradeAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFSelectWorldTrade != null)
 				{
-					c = ATFSelectWorldTrade(sender);
+					result = ATFSelectWorldTrade(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickSelectWorldTradeAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickSelectWorldTradeAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 108:
 				//BAAutomation_BLAutomation  -> SellUnneededAction
@@ -1209,28 +1201,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFSellUnneeded != null)
 					{
-						c = AIFSellUnneeded(sender);
+						result = AIFSellUnneeded(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitSellUnneededAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitSellUnneededAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFSellUnneeded != null)
 				{
-					c = ATFSellUnneeded(sender);
+					result = ATFSellUnneeded(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickSellUnneededAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickSellUnneededAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 109:
 				//BAAutomation_BLAutomation  -> ShouldCollectWorldDecorAction
@@ -1238,28 +1230,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFShouldCollectWorldDecor != null)
 					{
-						c = AIFShouldCollectWorldDecor(sender);
+						result = AIFShouldCollectWorldDecor(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitShouldCollectWorldDecorAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitShouldCollectWorldDecorAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFShouldCollectWorldDecor != null)
 				{
-					c = ATFShouldCollectWorldDecor(sender);
+					result = ATFShouldCollectWorldDecor(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickShouldCollectWorldDecorAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickShouldCollectWorldDecorAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 110:
 				//BAAutomation_BLAutomation  -> ShouldRandomlyCollectWorldDecorAction
@@ -1267,28 +1259,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFShouldRandomlyCollectWorldDecor != null)
 					{
-						c = AIFShouldRandomlyCollectWorldDecor(sender);
+						result = AIFShouldRandomlyCollectWorldDecor(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitShouldRandomlyCollectWorldDecorAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitShouldRandomlyCollectWorldDecorAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFShouldRandomlyCollectWorldDecor != null)
 				{
-					c = ATFShouldRandomlyCollectWorldDecor(sender);
+					result = ATFShouldRandomlyCollectWorldDecor(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickShouldRandomlyCollectWorldDecorAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickShouldRandomlyCollectWorldDecorAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 112:
 				//BAAutomation_BLAutomation  -> SpeedupAction
@@ -1296,28 +1288,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFSpeedup != null)
 					{
-						c = AIFSpeedup(sender);
+						result = AIFSpeedup(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitSpeedupAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitSpeedupAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFSpeedup != null)
 				{
-					c = ATFSpeedup(sender);
+					result = ATFSpeedup(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickSpeedupAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickSpeedupAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 115:
 				//BAAutomation_BLAutomation  -> TestStartContractAction
@@ -1325,28 +1317,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFTestStartContract != null)
 					{
-						c = AIFTestStartContract(sender);
+						result = AIFTestStartContract(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitTestStartContractAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitTestStartContractAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFTestStartContract != null)
 				{
-					c = ATFTestStartContract(sender);
+					result = ATFTestStartContract(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickTestStartContractAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickTestStartContractAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 117:
 				//BAAutomation_BLAutomation  -> UnlockTerritoryAction
@@ -1354,28 +1346,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFUnlockTerritory != null)
 					{
-						c = AIFUnlockTerritory(sender);
+						result = AIFUnlockTerritory(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitUnlockTerritoryAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitUnlockTerritoryAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFUnlockTerritory != null)
 				{
-					c = ATFUnlockTerritory(sender);
+					result = ATFUnlockTerritory(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickUnlockTerritoryAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickUnlockTerritoryAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 118:
 				//BAAutomation_BLAutomation  -> WaitAction
@@ -1383,28 +1375,28 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFWait != null)
 					{
-						c = AIFWait(sender);
+						result = AIFWait(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitWaitAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitWaitAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFWait != null)
 				{
-					c = ATFWait(sender);
+					result = ATFWait(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickWaitAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickWaitAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			case 119:
 				//BAAutomation_BLAutomation  -> WorldTradeAction
@@ -1412,34 +1404,34 @@ public class BTAutomationT17:Tree
 				{
 					if(AIFWorldTrade != null)
 					{
-						c = AIFWorldTrade(sender);
+						result = AIFWorldTrade(sender);
 					}
 					else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 					{
-						c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitWorldTradeAction(sender);
+						result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).InitWorldTradeAction(sender);
 					}
-					if(c == BehaveResult.Failure)
+					if(result == BehaveResult.Failure)
 					{
 						break;
 					}
 				}
 				if(ATFWorldTrade != null)
 				{
-					c = ATFWorldTrade(sender);
+					result = ATFWorldTrade(sender);
 					break;
 				}
 				else if(sender.ActiveAgent is BAAutomation_BLAutomation)
 				{
-					c = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickWorldTradeAction(sender);
+					result = ((BAAutomation_BLAutomation)(sender.ActiveAgent)).TickWorldTradeAction(sender);
 					break;
 				}
-				c = sender.ActiveAgent.Tick(sender);
+				result = sender.ActiveAgent.Tick(sender);
 				break;
 			// An id with no case is logged and treated as a failed action, so a parent selector
 			// moves on instead of waiting forever.
 			default:
 				Resources.LogError("Tree evaluation error: Invalid ID: " + id);
-				c = BehaveResult.Failure;
+				result = BehaveResult.Failure;
 				break;
 		}
 		// The per-call state is cleared after every dispatch. A delegate that reads ActiveID or
@@ -1447,7 +1439,7 @@ public class BTAutomationT17:Tree
 		ActiveID = 120;
 		ActiveStringParameter = String.Empty;
 		ActiveFloatParameter = 0F;
-		return c;
+		return result;
 	}
 
 	/// <summary>
@@ -1459,10 +1451,9 @@ public class BTAutomationT17:Tree
 		ActiveID = id;
 		ActiveStringParameter = stringParameter;
 		ActiveFloatParameter = floatParameter;
-		Int32 c = id;
 		// There is no default case here. An unknown id is ignored silently, and the active state
 		// is still cleared afterwards.
-		switch(c)
+		switch(id)
 		{
 			case 34:
 				//BAAutomation_BLAutomation  -> BuildAction
@@ -2062,8 +2053,7 @@ public class BTAutomationT17:Tree
 	/// </summary>
 	public override System.Boolean SetInitForward(Int32 id, TickForward forward)
 	{
-		Int32 c = id;
-		switch(c)
+		switch(id)
 		{
 			case 34:
 				//  -> BuildAction
@@ -2233,8 +2223,7 @@ public class BTAutomationT17:Tree
 	/// </summary>
 	public override System.Boolean SetTickForward(Int32 id, TickForward forward)
 	{
-		Int32 c = id;
-		switch(c)
+		switch(id)
 		{
 			case 34:
 				//  -> BuildAction
@@ -2403,8 +2392,7 @@ public class BTAutomationT17:Tree
 	/// </summary>
 	public override System.Boolean SetResetForward(Int32 id, ResetForward forward)
 	{
-		Int32 c = id;
-		switch(c)
+		switch(id)
 		{
 			case 34:
 				//  -> BuildAction
@@ -2627,20 +2615,20 @@ public class BTAutomationT17:Tree
 	{
 		rst0 = true;
 		SetActiveComponent(0);
-		BehaveResult c;
+		BehaveResult result;
 		switch(idx0)
 		{
 			case 0:
-				c = Tick1(sender);
+				result = Tick1(sender);
 				break;
 			case 1:
-				c = Tick2(sender);
+				result = Tick2(sender);
 				break;
 			case 2:
-				c = Tick3(sender);
+				result = Tick3(sender);
 				break;
 			case 3:
-				c = Tick5(sender);
+				result = Tick5(sender);
 				break;
 			// idx0 should never be out of range, because every overflow path resets it. This
 			// branch resets to a known state and fails instead of ticking nothing.
@@ -2648,19 +2636,18 @@ public class BTAutomationT17:Tree
 				Reset0(sender);
 				return BehaveResult.Failure;
 		}
-		Int32 d;
 		// A failing child does not hand over to the next child in the same tick. The index moves
 		// forward and Running is returned, so each fallback costs one extra tick. Example: if ref1
 		// fails on tick 1, idx0 becomes 1 and the tree reports Running. ref2 is first ticked on
 		// tick 2.
-		switch(c)
+		switch(result)
 		{
 			case BehaveResult.Failure:
-				idx0 = d = idx0 + 1;
+				idx0++;
 				// The limit 4 must equal the number of cases in the switch above. With 4 children,
-				// a failure at idx0 = 3 makes d = 4, and the whole selector fails and resets.
+				// a failure at idx0 = 3 makes it 4, and the whole selector fails and resets.
 				// Adding a child without raising this limit would leave that child unreachable.
-				if(d >= 4)
+				if(idx0 >= 4)
 				{
 					Reset0(sender);
 					return BehaveResult.Failure;
@@ -2826,28 +2813,27 @@ public class BTAutomationT17:Tree
 	{
 		rst5 = true;
 		SetActiveComponent(5);
-		BehaveResult c;
+		BehaveResult result;
 		switch(idx5)
 		{
 			case 0:
-				c = Tick4(sender);
+				result = Tick4(sender);
 				break;
 			case 1:
-				c = Tick6(sender);
+				result = Tick6(sender);
 				break;
 			default:
 				Reset5(sender);
 				return BehaveResult.Failure;
 		}
-		Int32 d;
-		switch(c)
+		switch(result)
 		{
 			case BehaveResult.Failure:
-				idx5 = d = idx5 + 1;
+				idx5++;
 				// The limit 2 must match the two cases above. Example: ref4 fails, so idx5 = 1 and
 				// the result is Running. Action 64 then fails, so idx5 = 2, and the selector
-				// resets and fails. Tick0 then sees d = 4 and fails the whole tree.
-				if(d >= 2)
+				// resets and fails. Tick0 then moves idx0 to 4 and fails the whole tree.
+				if(idx5 >= 2)
 				{
 					Reset5(sender);
 					return BehaveResult.Failure;
@@ -2887,17 +2873,16 @@ public class BTAutomationT17:Tree
 		SetActiveComponent(6);
 		// The parameters are empty and zero because this leaf has none. TickAgent stores them as
 		// the active parameters for the duration of the call.
-		BehaveResult c = sender.TickAgent(64, init6, sender, String.Empty, 0F);
-		Int32 d = 64;
+		BehaveResult result = sender.TickAgent(64, init6, sender, String.Empty, 0F);
 		// LastTickedAction and LastTicked are recorded on sender, not on this tree, so they
 		// describe the tree that issued the tick.
-		sender.LastTickedAction = d;
-		sender.LastTicked = d;
+		sender.LastTickedAction = 64;
+		sender.LastTicked = 64;
 		// The next tick runs the init step only if this call finished. While the action returns
 		// Running, later ticks skip init and only tick it. Once it returns Success or Failure, the
 		// following start initialises it again.
-		init6 = c != BehaveResult.Running;
-		switch(c)
+		init6 = result != BehaveResult.Running;
+		switch(result)
 		{
 			case BehaveResult.Success:
 				Reset6(sender);
