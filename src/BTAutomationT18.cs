@@ -317,8 +317,7 @@ public class BTAutomationT18 : Behave.Runtime.Tree {
 		}
 		switch (r) {
 			case Behave.Runtime.BehaveResult.Success:
-				int i = ++idx0;
-				if (i >= 2) {
+				if (++idx0 >= 2) {
 					Reset0(sender);
 					return Behave.Runtime.BehaveResult.Success;
 				}
