@@ -82,15 +82,15 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 		this.ActiveCollection = collection;
 		// Reset restores the same values, so a freshly constructed tree and a reset tree start out
 		// identical.
-		ActiveContext = (int)(30 - 1);
-		LastTickedAction = (int)(122 - 2);
-		LastTicked = (int)(122 - 2);
-		ActiveID = (int)(122 - 2);
-		LastTickedDecorator = (int)(123 - 2);
+		ActiveContext = 29;
+		LastTickedAction = 120;
+		LastTicked = 120;
+		ActiveID = 120;
+		LastTickedDecorator = 121;
 		// -1 means no component is active until the first tick sets one.
 		this.ActiveComponent = -1;
-		TickInit = (bool)false;
-		TickActive = (bool)false;
+		TickInit = false;
+		TickActive = false;
 		this.Init(agent);
 		// The constructor that takes BAAutomation_BLAutomation passes false here, because that
 		// agent is called directly through its typed methods.
@@ -104,7 +104,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 	/// Reflection is skipped for this agent type; TickAgent and ResetAgent call its methods
 	/// directly.
 	/// </summary>
-	internal BTAutomationT20(BAAutomation_BLAutomation agent, Behave.Runtime.ICollection collection):this((Behave.Runtime.IAgent)agent,collection,false){}
+	internal BTAutomationT20(BAAutomation_BLAutomation agent, Behave.Runtime.ICollection collection):this(agent,collection,false){}
 	public override System.Type LibraryActions
 	{
 		get
@@ -116,7 +116,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 	{
 		get
 		{
-			return (string)"TestIslands";
+			return "TestIslands";
 		}
 	}
 	public override string ToString()
@@ -178,21 +178,21 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 			ResetRequest = true;
 			return;
 		}
-		ResetRequest = (bool)false;
-		ActiveAgent = (Behave.Runtime.IAgent)agent;
+		ResetRequest = false;
+		ActiveAgent = agent;
 		ActiveData = data;
 		Reset18(sender);
 		ActiveData = null;
 		ActiveAgent = null;
-		LastTickedAction = (int)(122 - 2);
-		LastTicked = (int)(122 - 2);
-		LastTickedDecorator = (int)(123 - 2);
-		ActiveContext = (int)(30 - 1);
+		LastTickedAction = 120;
+		LastTicked = 120;
+		LastTickedDecorator = 121;
+		ActiveContext = 29;
 	}
 	public override Behave.Runtime.BehaveResult
 	TickAgent(int id, bool init, Behave.Runtime.Tree sender, string stringParameter, float floatParameter)
 	{
-		BehaveResult result=global::Behave.Runtime.BehaveResult.Success;
+		BehaveResult result=BehaveResult.Success;
 		ActiveID=id;
 		TickInit=init;
 		ActiveStringParameter=stringParameter;
@@ -207,7 +207,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 				// still goes ahead.
 				if(init)
 				{
-					if( (object)AIFClickOnTrader != null)
+					if(AIFClickOnTrader != null)
 					{
 						
 						result = AIFClickOnTrader(sender);
@@ -225,7 +225,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 				
 				// A registered forward delegate takes priority over the typed agent method. For
 				// any other agent type, the generic IAgent.Tick is used instead.
-				if( (object)ATFClickOnTrader != null)
+				if(ATFClickOnTrader != null)
 				{
 					result = ATFClickOnTrader(sender);
 				}
@@ -244,7 +244,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 			{
 				if(init)
 				{
-					if( (object)AIFCommitTrade != null)
+					if(AIFCommitTrade != null)
 					{
 						
 						result = AIFCommitTrade(sender);
@@ -260,7 +260,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 					}
 				}
 				
-				if( (object)ATFCommitTrade != null)
+				if(ATFCommitTrade != null)
 				{
 					result = ATFCommitTrade(sender);
 				}
@@ -279,7 +279,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 			{
 				if(init)
 				{
-					if( (object)AIFDialogWhileQuest != null)
+					if(AIFDialogWhileQuest != null)
 					{
 						
 						result = AIFDialogWhileQuest(sender);
@@ -295,7 +295,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 					}
 				}
 				
-				if( (object)ATFDialogWhileQuest != null)
+				if(ATFDialogWhileQuest != null)
 				{
 					result = ATFDialogWhileQuest(sender);
 				}
@@ -314,7 +314,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 			{
 				if(init)
 				{
-					if( (object)AIFHaveDialogQuest != null)
+					if(AIFHaveDialogQuest != null)
 					{
 						
 						result = AIFHaveDialogQuest(sender);
@@ -330,7 +330,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 					}
 				}
 				
-				if( (object)ATFHaveDialogQuest != null)
+				if(ATFHaveDialogQuest != null)
 				{
 					result = ATFHaveDialogQuest(sender);
 				}
@@ -349,7 +349,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 			{
 				if(init)
 				{
-					if( (object)AIFGiveIslandResources != null)
+					if(AIFGiveIslandResources != null)
 					{
 						
 						result = AIFGiveIslandResources(sender);
@@ -365,7 +365,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 					}
 				}
 				
-				if( (object)ATFGiveIslandResources != null)
+				if(ATFGiveIslandResources != null)
 				{
 					result = ATFGiveIslandResources(sender);
 				}
@@ -384,7 +384,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 			{
 				if(init)
 				{
-					if( (object)AIFGiveMissingResources != null)
+					if(AIFGiveMissingResources != null)
 					{
 						
 						result = AIFGiveMissingResources(sender);
@@ -400,7 +400,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 					}
 				}
 				
-				if( (object)ATFGiveMissingResources != null)
+				if(ATFGiveMissingResources != null)
 				{
 					result = ATFGiveMissingResources(sender);
 				}
@@ -419,7 +419,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 			{
 				if(init)
 				{
-					if( (object)AIFHaveIslandResources != null)
+					if(AIFHaveIslandResources != null)
 					{
 						
 						result = AIFHaveIslandResources(sender);
@@ -435,7 +435,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 					}
 				}
 				
-				if( (object)ATFHaveIslandResources != null)
+				if(ATFHaveIslandResources != null)
 				{
 					result = ATFHaveIslandResources(sender);
 				}
@@ -454,7 +454,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 			{
 				if(init)
 				{
-					if( (object)AIFLoadingScreenVisible != null)
+					if(AIFLoadingScreenVisible != null)
 					{
 						
 						result = AIFLoadingScreenVisible(sender);
@@ -470,7 +470,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 					}
 				}
 				
-				if( (object)ATFLoadingScreenVisible != null)
+				if(ATFLoadingScreenVisible != null)
 				{
 					result = ATFLoadingScreenVisible(sender);
 				}
@@ -489,7 +489,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 			{
 				if(init)
 				{
-					if( (object)AIFNeedToTravelToNextIsland != null)
+					if(AIFNeedToTravelToNextIsland != null)
 					{
 						
 						result = AIFNeedToTravelToNextIsland(sender);
@@ -505,7 +505,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 					}
 				}
 				
-				if( (object)ATFNeedToTravelToNextIsland != null)
+				if(ATFNeedToTravelToNextIsland != null)
 				{
 					result = ATFNeedToTravelToNextIsland(sender);
 				}
@@ -524,7 +524,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 			{
 				if(init)
 				{
-					if( (object)AIFOpenIslandWindow != null)
+					if(AIFOpenIslandWindow != null)
 					{
 						
 						result = AIFOpenIslandWindow(sender);
@@ -540,7 +540,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 					}
 				}
 				
-				if( (object)ATFOpenIslandWindow != null)
+				if(ATFOpenIslandWindow != null)
 				{
 					result = ATFOpenIslandWindow(sender);
 				}
@@ -559,7 +559,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 			{
 				if(init)
 				{
-					if( (object)AIFProfLevelupResolve != null)
+					if(AIFProfLevelupResolve != null)
 					{
 						
 						result = AIFProfLevelupResolve(sender);
@@ -575,7 +575,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 					}
 				}
 				
-				if( (object)ATFProfLevelupResolve != null)
+				if(ATFProfLevelupResolve != null)
 				{
 					result = ATFProfLevelupResolve(sender);
 				}
@@ -594,7 +594,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 			{
 				if(init)
 				{
-					if( (object)AIFResetSelectedIsland != null)
+					if(AIFResetSelectedIsland != null)
 					{
 						
 						result = AIFResetSelectedIsland(sender);
@@ -610,7 +610,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 					}
 				}
 				
-				if( (object)ATFResetSelectedIsland != null)
+				if(ATFResetSelectedIsland != null)
 				{
 					result = ATFResetSelectedIsland(sender);
 				}
@@ -629,7 +629,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 			{
 				if(init)
 				{
-					if( (object)AIFResolveCharOrderWidget != null)
+					if(AIFResolveCharOrderWidget != null)
 					{
 						
 						result = AIFResolveCharOrderWidget(sender);
@@ -645,7 +645,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 					}
 				}
 				
-				if( (object)ATFResolveCharOrderWidget != null)
+				if(ATFResolveCharOrderWidget != null)
 				{
 					result = ATFResolveCharOrderWidget(sender);
 				}
@@ -664,7 +664,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 			{
 				if(init)
 				{
-					if( (object)AIFSelectAvailableTrade != null)
+					if(AIFSelectAvailableTrade != null)
 					{
 						
 						result = AIFSelectAvailableTrade(sender);
@@ -680,7 +680,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 					}
 				}
 				
-				if( (object)ATFSelectAvailableTrade != null)
+				if(ATFSelectAvailableTrade != null)
 				{
 					result = ATFSelectAvailableTrade(sender);
 				}
@@ -699,7 +699,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 			{
 				if(init)
 				{
-					if( (object)AIFSelectIsland != null)
+					if(AIFSelectIsland != null)
 					{
 						
 						result = AIFSelectIsland(sender);
@@ -715,7 +715,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 					}
 				}
 				
-				if( (object)ATFSelectIsland != null)
+				if(ATFSelectIsland != null)
 				{
 					result = ATFSelectIsland(sender);
 				}
@@ -734,7 +734,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 			{
 				if(init)
 				{
-					if( (object)AIFTravelToSelectedIsland != null)
+					if(AIFTravelToSelectedIsland != null)
 					{
 						
 						result = AIFTravelToSelectedIsland(sender);
@@ -750,7 +750,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 					}
 				}
 				
-				if( (object)ATFTravelToSelectedIsland != null)
+				if(ATFTravelToSelectedIsland != null)
 				{
 					result = ATFTravelToSelectedIsland(sender);
 				}
@@ -769,7 +769,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 			{
 				if(init)
 				{
-					if( (object)AIFWait != null)
+					if(AIFWait != null)
 					{
 						
 						result = AIFWait(sender);
@@ -785,7 +785,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 					}
 				}
 				
-				if( (object)ATFWait != null)
+				if(ATFWait != null)
 				{
 					result = ATFWait(sender);
 				}
@@ -803,14 +803,14 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 			// Ids not listed in sa are reported and treated as a failure of the action.
 			default:
 			{
-				Resources.LogError(string.Concat("Tree evaluation error: Invalid ID: ",(object)id.ToString()));
+				Resources.LogError(string.Concat("Tree evaluation error: Invalid ID: ",id.ToString()));
 				result = BehaveResult.Failure;
 				break;
 			}
 		}
 		// These are cleared so values from one action are never seen by the next one, or outside
 		// TickAgent.
-		ActiveID=122-2;
+		ActiveID=120;
 		ActiveStringParameter = string.Empty;
 		ActiveFloatParameter = 0f;
 		return result;
@@ -1114,7 +1114,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 				break;
 			}
 		}
-		ActiveID=122-2;
+		ActiveID=120;
 		ActiveStringParameter = string.Empty;
 		ActiveFloatParameter = 0f;
 	}
