@@ -1454,9 +1454,9 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 		BehaveResult result=sender.TickAgent(84,init0,sender,string.Empty,0f);
 		sender.LastTickedAction = 84;
 		sender.LastTicked = 84;
-		// init stays false only while the action reports InProgress. Any finished result makes the
+		// init stays false only while the action reports Running. Any finished result makes the
 		// next tick start the action fresh by calling init again.
-		init0 = result!=BehaveResult.InProgress;
+		init0 = result!=BehaveResult.Running;
 		switch(result)
 		{
 			case BehaveResult.Success:
@@ -1470,7 +1470,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 				return BehaveResult.Failure;
 			}
 		}
-		return BehaveResult.InProgress;
+		return BehaveResult.Running;
 	}
 	private void Reset0(Behave.Runtime.Tree sender)
 	{
@@ -1491,7 +1491,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 		BehaveResult result=sender.TickAgent(102,init1,sender,string.Empty,0f);
 		sender.LastTickedAction = 102;
 		sender.LastTicked = 102;
-		init1 = result!=BehaveResult.InProgress;
+		init1 = result!=BehaveResult.Running;
 		switch(result)
 		{
 			case BehaveResult.Success:
@@ -1505,7 +1505,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 				return BehaveResult.Failure;
 			}
 		}
-		return BehaveResult.InProgress;
+		return BehaveResult.Running;
 	}
 	private void Reset1(Behave.Runtime.Tree sender)
 	{
@@ -1524,7 +1524,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 		BehaveResult result=sender.TickAgent(77,init2,sender,string.Empty,0f);
 		sender.LastTickedAction = 77;
 		sender.LastTicked = 77;
-		init2 = result!=BehaveResult.InProgress;
+		init2 = result!=BehaveResult.Running;
 		switch(result)
 		{
 			case BehaveResult.Success:
@@ -1538,7 +1538,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 				return BehaveResult.Failure;
 			}
 		}
-		return BehaveResult.InProgress;
+		return BehaveResult.Running;
 	}
 	private void Reset2(Behave.Runtime.Tree sender)
 	{
@@ -1557,7 +1557,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 		BehaveResult result=sender.TickAgent(69,init3,sender,string.Empty,0f);
 		sender.LastTickedAction = 69;
 		sender.LastTicked = 69;
-		init3 = result!=BehaveResult.InProgress;
+		init3 = result!=BehaveResult.Running;
 		switch(result)
 		{
 			case BehaveResult.Success:
@@ -1571,7 +1571,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 				return BehaveResult.Failure;
 			}
 		}
-		return BehaveResult.InProgress;
+		return BehaveResult.Running;
 	}
 	private void Reset3(Behave.Runtime.Tree sender)
 	{
@@ -1590,7 +1590,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 		BehaveResult result=sender.TickAgent(116,init4,sender,string.Empty,0f);
 		sender.LastTickedAction = 116;
 		sender.LastTicked = 116;
-		init4 = result!=BehaveResult.InProgress;
+		init4 = result!=BehaveResult.Running;
 		switch(result)
 		{
 			case BehaveResult.Success:
@@ -1604,7 +1604,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 				return BehaveResult.Failure;
 			}
 		}
-		return BehaveResult.InProgress;
+		return BehaveResult.Running;
 	}
 	private void Reset4(Behave.Runtime.Tree sender)
 	{
@@ -1682,7 +1682,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 				return BehaveResult.Failure;
 			}
 		}
-		return BehaveResult.InProgress;
+		return BehaveResult.Running;
 	}
 	/// <summary>
 	/// Resetting a composite rewinds its index and resets every child, including children that
@@ -1747,7 +1747,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 				break;
 			}
 		}
-		return BehaveResult.InProgress;
+		return BehaveResult.Running;
 	}
 	private void Reset6(Behave.Runtime.Tree sender)
 	{
@@ -1767,7 +1767,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 		BehaveResult result=sender.TickAgent(82,init7,sender,string.Empty,0f);
 		sender.LastTickedAction = 82;
 		sender.LastTicked = 82;
-		init7 = result!=BehaveResult.InProgress;
+		init7 = result!=BehaveResult.Running;
 		switch(result)
 		{
 			case BehaveResult.Success:
@@ -1781,7 +1781,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 				return BehaveResult.Failure;
 			}
 		}
-		return BehaveResult.InProgress;
+		return BehaveResult.Running;
 	}
 	private void Reset7(Behave.Runtime.Tree sender)
 	{
@@ -1800,7 +1800,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 		BehaveResult result=sender.TickAgent(79,init8,sender,string.Empty,0f);
 		sender.LastTickedAction = 79;
 		sender.LastTicked = 79;
-		init8 = result!=BehaveResult.InProgress;
+		init8 = result!=BehaveResult.Running;
 		switch(result)
 		{
 			case BehaveResult.Success:
@@ -1814,7 +1814,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 				return BehaveResult.Failure;
 			}
 		}
-		return BehaveResult.InProgress;
+		return BehaveResult.Running;
 	}
 	private void Reset8(Behave.Runtime.Tree sender)
 	{
@@ -1833,7 +1833,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 		BehaveResult result=sender.TickAgent(50,init9,sender,string.Empty,0f);
 		sender.LastTickedAction = 50;
 		sender.LastTicked = 50;
-		init9 = result!=BehaveResult.InProgress;
+		init9 = result!=BehaveResult.Running;
 		switch(result)
 		{
 			case BehaveResult.Success:
@@ -1847,7 +1847,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 				return BehaveResult.Failure;
 			}
 		}
-		return BehaveResult.InProgress;
+		return BehaveResult.Running;
 	}
 	private void Reset9(Behave.Runtime.Tree sender)
 	{
@@ -1866,7 +1866,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 		BehaveResult result=sender.TickAgent(70,init10,sender,string.Empty,0f);
 		sender.LastTickedAction = 70;
 		sender.LastTicked = 70;
-		init10 = result!=BehaveResult.InProgress;
+		init10 = result!=BehaveResult.Running;
 		switch(result)
 		{
 			case BehaveResult.Success:
@@ -1880,7 +1880,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 				return BehaveResult.Failure;
 			}
 		}
-		return BehaveResult.InProgress;
+		return BehaveResult.Running;
 	}
 	private void Reset10(Behave.Runtime.Tree sender)
 	{
@@ -1899,7 +1899,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 		BehaveResult result=sender.TickAgent(55,init11,sender,string.Empty,0f);
 		sender.LastTickedAction = 55;
 		sender.LastTicked = 55;
-		init11 = result!=BehaveResult.InProgress;
+		init11 = result!=BehaveResult.Running;
 		switch(result)
 		{
 			case BehaveResult.Success:
@@ -1913,7 +1913,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 				return BehaveResult.Failure;
 			}
 		}
-		return BehaveResult.InProgress;
+		return BehaveResult.Running;
 	}
 	private void Reset11(Behave.Runtime.Tree sender)
 	{
@@ -1977,7 +1977,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 				return BehaveResult.Failure;
 			}
 		}
-		return BehaveResult.InProgress;
+		return BehaveResult.Running;
 	}
 	private void Reset12(Behave.Runtime.Tree sender)
 	{
@@ -1999,7 +1999,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 		BehaveResult result=sender.TickAgent(100,init13,sender,string.Empty,0f);
 		sender.LastTickedAction = 100;
 		sender.LastTicked = 100;
-		init13 = result!=BehaveResult.InProgress;
+		init13 = result!=BehaveResult.Running;
 		switch(result)
 		{
 			case BehaveResult.Success:
@@ -2013,7 +2013,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 				return BehaveResult.Failure;
 			}
 		}
-		return BehaveResult.InProgress;
+		return BehaveResult.Running;
 	}
 	private void Reset13(Behave.Runtime.Tree sender)
 	{
@@ -2040,13 +2040,13 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 			}
 			default:
 			{
-				// While the first check is still running, its InProgress goes straight up and the
+				// While the first check is still running, its Running goes straight up and the
 				// second check is not touched.
 				return result;
 			}
 		}
 		// Tick15 has just ended, so the same action (79) is checked a second time with fresh init
-		// state, through Tick16. If that succeeds, the node resets and reports InProgress, which
+		// state, through Tick16. If that succeeds, the node resets and reports Running, which
 		// keeps this branch of Tick17 running on the next frame. If it fails, the node returns the
 		// result of the first check, not the second.
 		switch(Tick16(sender))
@@ -2054,11 +2054,11 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 			case BehaveResult.Success:
 			{
 				Reset14(sender);
-				return BehaveResult.InProgress;
+				return BehaveResult.Running;
 			}
-			case BehaveResult.InProgress:
+			case BehaveResult.Running:
 			{
-				return BehaveResult.InProgress;
+				return BehaveResult.Running;
 			}
 		}
 		Reset14(sender);
@@ -2085,7 +2085,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 		BehaveResult result=sender.TickAgent(79,init15,sender,string.Empty,0f);
 		sender.LastTickedAction = 79;
 		sender.LastTicked = 79;
-		init15 = result!=BehaveResult.InProgress;
+		init15 = result!=BehaveResult.Running;
 		switch(result)
 		{
 			case BehaveResult.Success:
@@ -2099,7 +2099,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 				return BehaveResult.Failure;
 			}
 		}
-		return BehaveResult.InProgress;
+		return BehaveResult.Running;
 	}
 	private void Reset15(Behave.Runtime.Tree sender)
 	{
@@ -2118,7 +2118,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 		BehaveResult result=sender.TickAgent(79,init16,sender,string.Empty,0f);
 		sender.LastTickedAction = 79;
 		sender.LastTicked = 79;
-		init16 = result!=BehaveResult.InProgress;
+		init16 = result!=BehaveResult.Running;
 		switch(result)
 		{
 			case BehaveResult.Success:
@@ -2132,7 +2132,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 				return BehaveResult.Failure;
 			}
 		}
-		return BehaveResult.InProgress;
+		return BehaveResult.Running;
 	}
 	private void Reset16(Behave.Runtime.Tree sender)
 	{
@@ -2191,7 +2191,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 				break;
 			}
 		}
-		return BehaveResult.InProgress;
+		return BehaveResult.Running;
 	}
 	private void Reset17(Behave.Runtime.Tree sender)
 	{
@@ -2242,7 +2242,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 			case BehaveResult.Failure:
 			{
 				// A failed child only moves the index on. The next child is ticked on a later
-				// call, because InProgress is returned below, so falling through two children
+				// call, because Running is returned below, so falling through two children
 				// takes two ticks.
 				if(++idx18>=2)
 				{
@@ -2252,7 +2252,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 				break;
 			}
 		}
-		return BehaveResult.InProgress;
+		return BehaveResult.Running;
 	}
 	/// <summary>
 	/// A full reset reaches every node that has been ticked, through the Reset chain below.
@@ -2275,7 +2275,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 		BehaveResult result=sender.TickAgent(76,init19,sender,string.Empty,0f);
 		sender.LastTickedAction = 76;
 		sender.LastTicked = 76;
-		init19 = result!=BehaveResult.InProgress;
+		init19 = result!=BehaveResult.Running;
 		switch(result)
 		{
 			// This node inverts: when HaveDialogQuest succeeds the node fails, and when it fails
@@ -2292,7 +2292,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 				return BehaveResult.Success;
 			}
 		}
-		return BehaveResult.InProgress;
+		return BehaveResult.Running;
 	}
 	private void Reset19(Behave.Runtime.Tree sender)
 	{
@@ -2311,7 +2311,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 		BehaveResult result=sender.TickAgent(62,init20,sender,string.Empty,0f);
 		sender.LastTickedAction = 62;
 		sender.LastTicked = 62;
-		init20 = result!=BehaveResult.InProgress;
+		init20 = result!=BehaveResult.Running;
 		switch(result)
 		{
 			case BehaveResult.Success:
@@ -2325,7 +2325,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 				return BehaveResult.Failure;
 			}
 		}
-		return BehaveResult.InProgress;
+		return BehaveResult.Running;
 	}
 	private void Reset20(Behave.Runtime.Tree sender)
 	{
@@ -2379,7 +2379,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 				break;
 			}
 		}
-		return BehaveResult.InProgress;
+		return BehaveResult.Running;
 	}
 	private void Reset21(Behave.Runtime.Tree sender)
 	{
@@ -2440,7 +2440,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 				break;
 			}
 		}
-		return BehaveResult.InProgress;
+		return BehaveResult.Running;
 	}
 	private void Reset22(Behave.Runtime.Tree sender)
 	{
@@ -2461,7 +2461,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 		BehaveResult result=sender.TickAgent(96,init23,sender,string.Empty,0f);
 		sender.LastTickedAction = 96;
 		sender.LastTicked = 96;
-		init23 = result!=BehaveResult.InProgress;
+		init23 = result!=BehaveResult.Running;
 		switch(result)
 		{
 			case BehaveResult.Success:
@@ -2475,7 +2475,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 				return BehaveResult.Failure;
 			}
 		}
-		return BehaveResult.InProgress;
+		return BehaveResult.Running;
 	}
 	private void Reset23(Behave.Runtime.Tree sender)
 	{
@@ -2507,7 +2507,7 @@ public class BTAutomationT20 : Behave.Runtime.Tree
 				return BehaveResult.Failure;
 			}
 		}
-		return BehaveResult.InProgress;
+		return BehaveResult.Running;
 	}
 	private void Reset24(Behave.Runtime.Tree sender)
 	{

@@ -6,9 +6,7 @@ namespace Behave.Runtime
 	{
 		Running,
 		Success,
-		Failure,
-		// BTAutomationT20 writes this where the other trees write Running; it is the same value.
-		InProgress = Running
+		Failure
 	}
 
 	public delegate BehaveResult TickForward(Tree sender);
