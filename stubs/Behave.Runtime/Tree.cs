@@ -25,8 +25,6 @@ namespace Behave.Runtime
 		public bool TickActive;
 		public bool ResetRequest;
 
-		private IAgent agent;
-
 		public abstract Type LibraryActions { get; }
 
 		public abstract string Name { get; }
@@ -47,10 +45,12 @@ namespace Behave.Runtime
 
 		public abstract void ReflectForwards(object target);
 
-		/// <summary> Binds the tree to the agent it was made for. ActiveAgent is only set during a tick. </summary>
+		/// <summary>
+		/// Called by every tree's constructor. A tree keeps no agent between ticks: ActiveAgent is
+		/// only set during a tick, so there is nothing to store here.
+		/// </summary>
 		protected void Init(IAgent agent)
 		{
-			this.agent = agent;
 		}
 
 		/// <summary>

@@ -52,19 +52,8 @@ public class ScriptAgent : BAAutomation_BLAutomation
 		{
 			Log.Clear();
 			BehaveResult result = tree.Tick(this, tree, null);
-			passes.Add(string.Join(" ", Log) + ": " + Name(result));
+			passes.Add(string.Join(" ", Log) + ": " + result);
 		}
 		return string.Join(" | ", passes);
-	}
-
-	public static string Name(BehaveResult result)
-	{
-		switch (result)
-		{
-			case BehaveResult.Success: return "Success";
-			case BehaveResult.Failure: return "Failure";
-			case BehaveResult.Running: return "Running";
-			default: return result.ToString() + "?";
-		}
 	}
 }
